@@ -10,7 +10,7 @@ using ProductNote.Business_Logic;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Net.Mail;
-using HeshesRepositoryLib;
+using HeshesRepository;
 using System.Reflection;
 using System.Threading;
 using System.Drawing.Printing;
@@ -38,6 +38,21 @@ namespace ProductNote
             scrollWidth = (int)Width;
             scrollHeight = (int)Height;
         }
+
+        /// <summary>
+        /// The connection string of a data file: {0} is its path, {1} its password.
+        /// </summary>
+        public const string connStrDefault = "Data Source={0};Password={1};Persist Security Info=False;";
+
+        /// <summary>
+        /// The open data file: by default notes.ptn beside the program.
+        /// </summary>
+        private static string filePath = Path.Combine(Application.StartupPath, "notes.ptn");
+
+        /// <summary>
+        /// The password of the open data file; "PortableV1" when it has none.
+        /// </summary>
+        private static string password = DataBaseService.DefaultPassword;
 
         public static string FileDBPath
         {
@@ -165,7 +180,7 @@ namespace ProductNote
             InitializeComponent();
 
             // Hooked first in the constructor, so the resolver is in place before any later code
-            // needs HeshesRepositoryLib types.
+            // needs HeshesRepository types.
             AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(CurrentDomain_AssemblyResolve);
 
 
@@ -571,7 +586,6 @@ namespace ProductNote
         private int index = 0;
         private Panel helpPanel = new Panel();
         private Label helpLabel = new Label();
-        private IContainer components = null;
 
         private StatusStrip StatusBar;
         private ToolStripStatusLabel StatusLabel;

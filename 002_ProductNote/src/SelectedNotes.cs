@@ -40,7 +40,7 @@ namespace ProductNote
         /// Starts as the default password. It is replaced by the user's entry on export or by the
         /// database test on merge.
         /// </summary>
-        private string userPassword = "<default-db-password>";
+        private string userPassword = "PortableV1";
         private Note.Sort sortGridBlog = Note.Sort.DESC;
         private Note.SortName sortNameGridBlog = Note.SortName.CreateDate;
         private CheckBox cbUseMergeTag;
@@ -696,7 +696,7 @@ namespace ProductNote
                     // are trimmed.
                     userPassword = ((TextBox)passForm.Controls.Find("tbPass", true)[0]).Text.Trim();
                     if (string.IsNullOrEmpty(userPassword))
-                        userPassword = "<default-db-password>";
+                        userPassword = "PortableV1";
                 }
                 
                 // Order matters here. The new file is created and cleared under the default
@@ -704,11 +704,11 @@ namespace ProductNote
                 // below must therefore use userPassword. If the password box is left blank, the
                 // default is kept, so the change sets the same password again.
                 DataBaseService.CreateSDFfile(saveFileDialog1.FileName);
-                DataBaseService.ClearDatabase(new SqlCeConnection(string.Format(BigForm.connStrDefault, saveFileDialog1.FileName, "<default-db-password>")));
+                DataBaseService.ClearDatabase(new SqlCeConnection(string.Format(BigForm.connStrDefault, saveFileDialog1.FileName, "PortableV1")));
                  
                 if(cbUsePassword.Checked)
                 {
-                    DataBaseService.ChangePasswordForDataBase(string.Format(BigForm.connStrDefault, saveFileDialog1.FileName, "<default-db-password>"),
+                    DataBaseService.ChangePasswordForDataBase(string.Format(BigForm.connStrDefault, saveFileDialog1.FileName, "PortableV1"),
                         string.Format(BigForm.connStrDefault, saveFileDialog1.FileName, userPassword));
                 }
                 Business_Logic.LockDBFile.AdditionalLock(saveFileDialog1.FileName, userPassword);

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using PrivateDictionary;
 
 namespace ProductNote
 {
@@ -280,6 +279,21 @@ namespace ProductNote
             Application.DoEvents();
         }
 
+
+        /// <summary>
+        /// Fits the label's text to the width, cutting the end and marking the cut with "...".
+        /// </summary>
+        private void SetLabelWidthAndText(ref Label label, int maxWidth)
+        {
+            string text = label.Text;
+            if (TextRenderer.MeasureText(text, label.Font).Width > maxWidth)
+            {
+                while (text.Length > 0 && TextRenderer.MeasureText(text + "...", label.Font).Width > maxWidth)
+                    text = text.Substring(0, text.Length - 1);
+                label.Text = text + "...";
+            }
+            label.Width = maxWidth;
+        }
      }
    
 }
