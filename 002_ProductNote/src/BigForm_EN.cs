@@ -79,6 +79,17 @@ namespace ProductNote
         }
 
         /// <summary>
+        /// The MD5 hash of the text's UTF-8 bytes, as lower-case hex digits.
+        /// </summary>
+        public static string GetMD5Hash(string input)
+        {
+            using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
+            {
+                return BitConverter.ToString(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(input))).Replace("-", "").ToLowerInvariant();
+            }
+        }
+
+        /// <summary>
         /// Each read builds a new, unopened SqlCeConnection. The caller owns it and must dispose
         /// it.
         /// </summary>

@@ -8,11 +8,6 @@ namespace ProductNote
 {
     public partial class BigForm
     {
-        public static string GetMD5Hash(string input)
-        {
-            throw new NotImplementedException(); // [settings]
-        }
-
         private void aboutPortableNotesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException(); // [settings]
