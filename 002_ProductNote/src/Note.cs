@@ -125,6 +125,17 @@ namespace ProductNote
             });
         }
 
+        /// <summary>
+        /// The ids of all notes, or of the notes of the tag (tagId not -1), by creation date.
+        /// </summary>
+        public static List<int> GetIdsSorted(Sort sort, int tagId, SqlCeConnection conn)
+        {
+            string order = " ORDER BY CreateDate " + (sort == Sort.ASC ? "ASC" : "DESC") + ", Id";
+            if (tagId == -1)
+                return DataBaseService.Query(conn, r => r.GetInt32(0), "SELECT Id FROM Notes" + order);
+            return DataBaseService.Query(conn, r => r.GetInt32(0), "SELECT Id FROM Notes WHERE Id IN (SELECT NoteId FROM NotesTags WHERE TagId=@p0)" + order, tagId);
+        }
+
         public static List<int> GetAllId(SqlCeConnection conn)
         {
             return DataBaseService.Query(conn, r => r.GetInt32(0), "SELECT Id FROM Notes ORDER BY Id");
