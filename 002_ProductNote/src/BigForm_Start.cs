@@ -146,10 +146,9 @@ namespace ProductNote
             rtbTags.Text = string.Empty;
             rtbEx.rtb1.Clear();
             rtbEx.rtb1.ReadOnly = false;
-            CurrentEncryptMode = Encryption.EncryptionMode.Normal;
             CurrentEncryptionKey = string.Empty;
+            SetEncryptMode(Encryption.EncryptionMode.Normal);
             rtbEx.btEncrypt.Enabled = false;
-            rtbEx.btEncrypt.BackgroundImage = Properties.Resources.encrypt_gray;
             eventObj = null;
             birthdayObj = null;
             FilesArea.ClearAllFiles();

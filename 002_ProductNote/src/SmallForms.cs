@@ -40,34 +40,75 @@ namespace ProductNote
     }
 
     /// <summary>
-    /// A window that says what the program is doing while it works.
+    /// A window that says what the program is doing while it works, over its owner.
     /// </summary>
     public class InformationForm : Form
     {
-        public InformationForm(string text, Form owner, bool flag)
+        /// <param name="topMost">Whether it stays above other windows.</param>
+        public InformationForm(string text, Form owner, bool topMost)
         {
-            throw new NotImplementedException(); // [notes]
+            Icon = Properties.Resources.icon;
+            Text = Dictionary.GetPhraseByKey("Information");
+            FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            ControlBox = false;
+            ShowInTaskbar = false;
+            TopMost = topMost;
+            Owner = owner;
+            StartPosition = FormStartPosition.CenterParent;
+            ClientSize = new Size(300, 60);
+            if (owner != null)
+            {
+                StartPosition = FormStartPosition.Manual;
+                Location = new Point(owner.Left + (owner.Width - Width) / 2, owner.Top + (owner.Height - Height) / 2);
+            }
+            Controls.Add(new Label { Text = text, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter });
         }
 
+        /// <summary>
+        /// Closes the window from any thread.
+        /// </summary>
         public void CloseForm()
         {
-            throw new NotImplementedException(); // [notes]
+            if (IsDisposed) return;
+            if (InvokeRequired) Invoke(new MethodInvoker(Close));
+            else Close();
         }
     }
 
     /// <summary>
-    /// The progress of a long operation.
+    /// The progress of a long operation, set from any thread.
     /// </summary>
     public class LengthyOperationInformForm : Form
     {
+        private readonly ProgressBar progress = new ProgressBar { Dock = DockStyle.Fill, Maximum = 100 };
+
+        public LengthyOperationInformForm()
+        {
+            Icon = Properties.Resources.icon;
+            Text = Dictionary.GetPhraseByKey("Please wait") + "...";
+            FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            ControlBox = false;
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.CenterScreen;
+            ClientSize = new Size(300, 30);
+            Controls.Add(progress);
+        }
+
         public int PercentComplete
         {
-            set { throw new NotImplementedException(); } // [notes]
+            set
+            {
+                if (IsDisposed) return;
+                if (InvokeRequired) BeginInvoke(new MethodInvoker(() => progress.Value = Math.Max(0, Math.Min(100, value))));
+                else progress.Value = Math.Max(0, Math.Min(100, value));
+            }
         }
 
         public void Close_Form()
         {
-            throw new NotImplementedException(); // [notes]
+            if (IsDisposed) return;
+            if (InvokeRequired) Invoke(new MethodInvoker(Close));
+            else Close();
         }
     }
 

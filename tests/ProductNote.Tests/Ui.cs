@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace ProductNote.Tests
+{
+    /// <summary>
+    /// Drives the program's windows as a user does: menu items by name, and the modal dialogs
+    /// they open answered in turn (a key typed into UsePasswordForm, a message box confirmed).
+    /// </summary>
+    internal static class Ui
+    {
+        public static void Click(Form form, string itemName)
+        {
+            ToolStripItem item = Item(Find<ToolStrip>(form, "msTopMenu").Items, itemName);
+            if (item == null) throw new ArgumentException(itemName);
+            item.PerformClick();
+        }
+
+        private static ToolStripItem Item(ToolStripItemCollection items, string name)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                if (item.Name == name) return item;
+                ToolStripDropDownItem dropDown = item as ToolStripDropDownItem;
+                ToolStripItem found = dropDown == null ? null : Item(dropDown.DropDownItems, name);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        public static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// Runs the action while each dialog that opens is answered with the next answer: text for
+        /// a UsePasswordForm, OK or Cancel for a message box. Returns the titles of the message
+        /// boxes seen.
+        /// </summary>
+        public static List<string> Answering(Action action, params object[] answers)
+        {
+            Queue<object> queue = new Queue<object>(answers);
+            List<string> seen = new List<string>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (!open.Modal || !open.Visible) continue;
+                    object answer = queue.Count > 0 ? queue.Dequeue() : DialogResult.OK;
+                    if (open is UsePasswordForm)
+                    {
+                        if (answer is string)
+                        {
+                            Find<TextBox>(open, "tbPass").Text = (string)answer;
+                            answer = DialogResult.OK;
+                        }
+                    }
+                    else
+                        seen.Add(open.Text);
+                    open.DialogResult = answer is DialogResult ? (DialogResult)answer : DialogResult.OK;
+                    open.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return seen;
+        }
+
+        /// <summary>
+        /// Lets the window work (a save finishes on a worker) until the condition holds.
+        /// </summary>
+        public static void Pump(Func<bool> until)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!until() && watch.Elapsed < TimeSpan.FromSeconds(20))
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            Application.DoEvents();
+        }
+    }
+}
