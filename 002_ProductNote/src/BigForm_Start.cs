@@ -27,19 +27,25 @@ namespace ProductNote
             gBlogFillGrid(Settings.GridBlogData, true);
         }
 
+        /// <summary>
+        /// Draws the tags again: the tree, and the list when it is the one shown.
+        /// </summary>
         public void NoteFunctionsCreateTree()
         {
             NoteFunctions.CreateTree(SearchText, selectedTreeNodesTags, sort, sortName, BigTree, cmsContextTree, Connection);
+            if (CurrentTreeStyle == NoteFunctions.TagsAreaView.TagsGrid) FillTagsList();
         }
 
         /// <summary>
         /// Lays the window out as Settings keeps it and loads the current language's texts. While
-        /// the program loads or opens a file, its caller draws the tree and grid after; otherwise
+        /// the program loads or opens a file, the file's settings are read anew and the caller
+        /// draws the tree and grid after; otherwise
         /// (after the default settings) they are drawn again here.
         /// </summary>
         public void RestoreSettingsWhenLoad(bool isLoading)
         {
             restoring = true;
+            if (isLoading) Settings.Reload();
             Dictionary.CurrentDictionary = Dictionary.GetAllTextsOnForms(Settings.CurrentLanguage, Connection);
             Dictionary.SetAllTextsOnFormFromCurrentDictionary(Dictionary.CurrentDictionary, this, cmsForNotifyIcon, cmsContextTree, cmsContextgvTags, cmContextGrid, cmsRTBNote, cmsRTBTags);
 
@@ -157,19 +163,19 @@ namespace ProductNote
         }
 
         /// <summary>
-        /// Fills the grid, from its first page, with what gridBlogData names: a tag's id for its
-        /// notes, else all notes; withTree draws the tags again too.
+        /// Fills the grid, from its first page, with what gridBlogData names: tag ids (separated by
+        /// commas) for their notes, else all notes; withTree draws the tags again too.
         /// </summary>
         private void gBlogFillGrid(string gridBlogData, bool withTree)
         {
             if (withTree) NoteFunctionsCreateTree();
             int tagId;
-            bool forTag = int.TryParse(gridBlogData, out tagId);
-            if (forTag)
+            bool forTags = gridBlogData.Length > 0 && Array.TrueForAll(gridBlogData.Split(','), id => int.TryParse(id, out tagId));
+            if (forTags)
                 gridBlogNew.FillGrigForTags(gridBlogData, sortGridBlog, sortNameGridBlog, CurrentGridShowMode, selectedNotes, true, true, null, Connection);
             else
                 gridBlogNew.FillGridAll(sortGridBlog, sortNameGridBlog, CurrentGridShowMode, selectedNotes, true, true, false, Connection);
-            Settings.GridBlogData = forTag ? gridBlogData : string.Empty;
+            Settings.GridBlogData = forTags ? gridBlogData : string.Empty;
         }
 
         /// <summary>

@@ -103,28 +103,29 @@ namespace ProductNote
 
         public void FillGridAll(Note.Sort sort, Note.SortName sortName, ShowMode mode, List<int> selectedNotes, bool resetPage, bool markSelected, bool onlySelected, SqlCeConnection conn)
         {
-            List<int> ids = Note.GetIdsSorted(sort, -1, conn);
+            List<int> ids = Note.GetIdsSorted(sort, null, conn);
             if (onlySelected) ids = ids.FindAll(selectedNotes.Contains);
             Fill(ids, mode, markSelected ? selectedNotes : new List<int>(), resetPage, conn);
         }
 
         public void FillGridSelectedNotesAll(Note.Sort sort, Note.SortName sortName, ShowMode mode, List<int> selectedNotes, bool resetPage, SqlCeConnection conn)
         {
-            Fill(Note.GetIdsSorted(sort, -1, conn).FindAll(selectedNotes.Contains), mode, selectedNotes, resetPage, conn);
+            Fill(Note.GetIdsSorted(sort, null, conn).FindAll(selectedNotes.Contains), mode, selectedNotes, resetPage, conn);
         }
 
         public void FillGridSelectedNotesForTags(string tagId, Note.Sort sort, Note.SortName sortName, ShowMode mode, List<int> selectedNotes, bool resetPage, bool markSelected, SqlCeConnection conn)
         {
-            List<int> ids = Note.GetIdsSorted(sort, Convert.ToInt32(tagId), conn).FindAll(selectedNotes.Contains);
+            List<int> ids = Note.GetIdsSorted(sort, tagId, conn).FindAll(selectedNotes.Contains);
             Fill(ids, mode, markSelected ? selectedNotes : new List<int>(), resetPage, conn);
         }
 
         /// <summary>
-        /// The notes of the tag; with onlySelected true, only those of them that are selected.
+        /// The notes of the tag (or tags, their ids separated by commas); with onlySelected true,
+        /// only those of them that are selected.
         /// </summary>
         public void FillGrigForTags(string tagId, Note.Sort sort, Note.SortName sortName, ShowMode mode, List<int> selectedNotes, bool resetPage, bool markSelected, bool? onlySelected, SqlCeConnection conn)
         {
-            List<int> ids = Note.GetIdsSorted(sort, Convert.ToInt32(tagId), conn);
+            List<int> ids = Note.GetIdsSorted(sort, tagId, conn);
             if (onlySelected == true) ids = ids.FindAll(selectedNotes.Contains);
             Fill(ids, mode, markSelected ? selectedNotes : new List<int>(), resetPage, conn);
         }

@@ -126,14 +126,17 @@ namespace ProductNote
         }
 
         /// <summary>
-        /// The ids of all notes, or of the notes of the tag (tagId not -1), by creation date.
+        /// The ids of all notes, or of the notes of the tags (their ids separated by commas), by
+        /// creation date.
         /// </summary>
-        public static List<int> GetIdsSorted(Sort sort, int tagId, SqlCeConnection conn)
+        public static List<int> GetIdsSorted(Sort sort, string tagIdsCsv, SqlCeConnection conn)
         {
             string order = " ORDER BY CreateDate " + (sort == Sort.ASC ? "ASC" : "DESC") + ", Id";
-            if (tagId == -1)
+            if (string.IsNullOrEmpty(tagIdsCsv))
                 return DataBaseService.Query(conn, r => r.GetInt32(0), "SELECT Id FROM Notes" + order);
-            return DataBaseService.Query(conn, r => r.GetInt32(0), "SELECT Id FROM Notes WHERE Id IN (SELECT NoteId FROM NotesTags WHERE TagId=@p0)" + order, tagId);
+            List<object> values = new List<object>();
+            string sql = "SELECT Id FROM Notes WHERE Id IN (SELECT NoteId FROM NotesTags WHERE TagId IN " + DataBaseService.InList(tagIdsCsv, values) + ")" + order;
+            return DataBaseService.Query(conn, r => r.GetInt32(0), sql, values.ToArray());
         }
 
         public static List<int> GetAllId(SqlCeConnection conn)

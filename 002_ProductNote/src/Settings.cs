@@ -126,11 +126,16 @@ namespace ProductNote
  #region Свойства формы
 
         /// <summary>
-        /// Loads every row once, on first use, and keeps them for the life of the process. Rows
-        /// changed in the table from outside this class, including rows added through Insert, are
-        /// not seen until restart. If GetAll throws, the field stays null and the next access tries
-        /// the load again.
+        /// Loads every row once, on first use, and keeps them until Reload (when another data file
+        /// opens). Rows changed in the table from outside this class, including rows added through
+        /// Insert, are not seen until then. If GetAll throws, the field stays null and the next
+        /// access tries the load again.
         /// </summary>
+        public static void Reload()
+        {
+            settings = null;
+        }
+
         public static Dictionary<string, Settings> AllSettings
         {
             get

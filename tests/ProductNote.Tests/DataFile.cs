@@ -26,6 +26,7 @@ namespace ProductNote.Tests
             string password = BigForm.Password;
             while (!DataBaseService.TestStateDatabase(ref failed, Path_, ref password, false, true)) { }
             if (failed) throw new InvalidOperationException("the data file did not open");
+            Settings.Reload();
         }
 
         public SqlCeConnection Connection
