@@ -5,26 +5,13 @@ using System.Windows.Forms;
 namespace ProductNote
 {
     /// <summary>
-    /// Asks for the password of a data file, in the text box tbPass.
+    /// Asks for the password of a data file (or the key of a note), in the text box tbPass.
     /// </summary>
     public class UsePasswordForm : Form
     {
         public UsePasswordForm()
         {
-            Icon = Properties.Resources.icon;
-            Text = Dictionary.GetPhraseByKey("Password");
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterScreen;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ClientSize = new Size(280, 90);
-            Label label = new Label { Text = Dictionary.GetPhraseByKey("Password") + ":", Location = new Point(10, 12), AutoSize = true };
-            TextBox tbPass = new TextBox { Name = "tbPass", UseSystemPasswordChar = true, Location = new Point(10, 30), Width = 260 };
-            Button ok = new Button { Text = Dictionary.GetPhraseByKey("OK"), DialogResult = DialogResult.OK, Location = new Point(114, 58) };
-            Button cancel = new Button { Text = Dictionary.GetPhraseByKey("Cancel"), DialogResult = DialogResult.Cancel, Location = new Point(195, 58) };
-            Controls.AddRange(new Control[] { label, tbPass, ok, cancel });
-            AcceptButton = ok;
-            CancelButton = cancel;
+            AskText.Build(this, Dictionary.GetPhraseByKey("Password"), Dictionary.GetPhraseByKey("Password"), "tbPass").UseSystemPasswordChar = true;
         }
     }
 
@@ -33,9 +20,41 @@ namespace ProductNote
     /// </summary>
     public class UseMergeTag : Form
     {
+        private readonly TextBox tbTag;
+
+        public UseMergeTag()
+        {
+            tbTag = AskText.Build(this, Dictionary.GetPhraseByKey("Merge tag"), Dictionary.GetPhraseByKey("Tag for every merged note"), "tbTag");
+            tbTag.MaxLength = 100;
+        }
+
         public string MergeTag
         {
-            get { throw new NotImplementedException(); } // [grid]
+            get { return tbTag.Text.Trim(); }
+        }
+    }
+
+    /// <summary>
+    /// The layout of a small dialog that asks for one text: a label, the text box, OK and Cancel.
+    /// </summary>
+    internal static class AskText
+    {
+        public static TextBox Build(Form form, string title, string label, string textBoxName)
+        {
+            form.Icon = Properties.Resources.icon;
+            form.Text = title;
+            form.FormBorderStyle = FormBorderStyle.FixedDialog;
+            form.StartPosition = FormStartPosition.CenterScreen;
+            form.MaximizeBox = false;
+            form.MinimizeBox = false;
+            form.ClientSize = new Size(280, 90);
+            TextBox box = new TextBox { Name = textBoxName, Location = new Point(10, 30), Width = 260 };
+            Button ok = new Button { Text = Dictionary.GetPhraseByKey("OK"), DialogResult = DialogResult.OK, Location = new Point(114, 58) };
+            Button cancel = new Button { Text = Dictionary.GetPhraseByKey("Cancel"), DialogResult = DialogResult.Cancel, Location = new Point(195, 58) };
+            form.Controls.AddRange(new Control[] { new Label { Text = label + ":", Location = new Point(10, 12), AutoSize = true }, box, ok, cancel });
+            form.AcceptButton = ok;
+            form.CancelButton = cancel;
+            return box;
         }
     }
 

@@ -31,7 +31,7 @@ namespace ProductNote.Tests
 
         public SqlCeConnection Connection
         {
-            get { return BigForm.Connection; }
+            get { return new SqlCeConnection(string.Format(BigForm.connStrDefault, Path_, DataBaseService.DefaultPassword)); }
         }
 
         public object Scalar(string sql, params object[] values)

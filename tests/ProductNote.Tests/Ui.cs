@@ -38,32 +38,38 @@ namespace ProductNote.Tests
 
         /// <summary>
         /// Runs the action while each dialog that opens is answered with the next answer: text for
-        /// a UsePasswordForm, OK or Cancel for a message box. Returns the titles of the message
-        /// boxes seen.
+        /// a dialog that asks for one, else the button of that result; Cancel when none is left.
+        /// Returns the titles of the dialogs seen other than the password dialog.
         /// </summary>
         public static List<string> Answering(Action action, params object[] answers)
         {
             Queue<object> queue = new Queue<object>(answers);
             List<string> seen = new List<string>();
+            HashSet<Form> answered = new HashSet<Form>();
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
                 foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
                 {
-                    if (!open.Modal || !open.Visible) continue;
-                    object answer = queue.Count > 0 ? queue.Dequeue() : DialogResult.OK;
-                    if (open is UsePasswordForm)
+                    if (!open.Modal || !open.Visible || !answered.Add(open)) continue;
+                    object answer = queue.Count > 0 ? queue.Dequeue() : DialogResult.Cancel;
+                    TextBox box = open.Controls.OfType<TextBox>().FirstOrDefault();
+                    if (answer is string && box != null)
                     {
-                        if (answer is string)
-                        {
-                            Find<TextBox>(open, "tbPass").Text = (string)answer;
-                            answer = DialogResult.OK;
-                        }
+                        box.Text = (string)answer;
+                        answer = DialogResult.OK;
                     }
+                    if (!(open is UsePasswordForm)) seen.Add(open.Text);
+                    DialogResult result = answer is DialogResult ? (DialogResult)answer : DialogResult.OK;
+                    Button button = Buttons(open).FirstOrDefault(b => b.Visible && b.Enabled && (b.DialogResult == result
+                        || new[] { result.ToString(), result == DialogResult.OK ? "Save" : "", result == DialogResult.OK ? "Open" : "" }.Contains(b.Text.Replace("&", ""))));
+                    if (button != null)
+                        open.BeginInvoke(new Action(button.PerformClick));
                     else
-                        seen.Add(open.Text);
-                    open.DialogResult = answer is DialogResult ? (DialogResult)answer : DialogResult.OK;
-                    open.Close();
+                    {
+                        open.DialogResult = result;
+                        open.Close();
+                    }
                 }
             };
             timer.Start();
@@ -77,6 +83,15 @@ namespace ProductNote.Tests
                 timer.Dispose();
             }
             return seen;
+        }
+
+        private static IEnumerable<Button> Buttons(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                if (child is Button) yield return (Button)child;
+                foreach (Button button in Buttons(child)) yield return button;
+            }
         }
 
         /// <summary>
