@@ -104,6 +104,7 @@ namespace ProductNote
                 CurrentMode = "Edit";
                 CurrentNoteId = CurrentFile_NoteId = (int)result[0];
                 rtbEx.btEncrypt.Enabled = true;
+                ShowEventInfo();
             }
             SavedNote(e.Error);
         }
@@ -209,6 +210,7 @@ namespace ProductNote
             rtbEx.btEncrypt.Enabled = true;
             UpdateFilesArea(note.Files);
             if (!panelBottomContainer.Visible && CurrentViewMode == "Normal") panelBottomContainer.Visible = true;
+            ShowEventInfo();
             unsavedData = false;
         }
 

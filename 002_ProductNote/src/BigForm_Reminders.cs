@@ -1,91 +1,175 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace ProductNote
 {
     public partial class BigForm
     {
-        private void lbOpenEventPanel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        #region Events and birthdays of the note in the editor
+
+        /// <summary>
+        /// The event of the note in the editor: stored for a saved note, pending for a new one.
+        /// </summary>
+        private Event EditorEvent()
         {
-            throw new NotImplementedException(); // [reminders]
+            return CurrentMode == "Edit" ? Event.GetByIdNote(CurrentNoteId, Connection) : eventObj;
         }
 
-        private void btOpenPnSetEvent_Click(object sender, EventArgs e)
+        /// <summary>
+        /// Opens the form of the note's event (birthday: 'b') or of a new one. A saved note's event
+        /// is written by the form; a new note's waits in eventObj / birthdayObj for its save.
+        /// </summary>
+        private void OpenEventForm(char type)
         {
-            throw new NotImplementedException(); // [reminders]
+            Event ev = EditorEvent();
+            if (ev != null) type = ev.EventType;
+            int noteId = CurrentMode == "Edit" ? CurrentNoteId : -1;
+            if (type == 'b')
+            {
+                Birthday birthday = noteId == -1 ? birthdayObj : Birthday.GetById(noteId, Connection);
+                using (BirthdayCreateForm form = new BirthdayCreateForm(noteId, ev, birthday, false, this))
+                {
+                    form.ShowDialog(this);
+                    if (noteId == -1)
+                    {
+                        eventObj = form.eventObj;
+                        birthdayObj = form.eventObj == null ? null : form.birthday;
+                    }
+                }
+            }
+            else
+            {
+                using (EventCreateForm form = new EventCreateForm(noteId, ev, false, this))
+                {
+                    form.ShowDialog(this);
+                    if (noteId == -1) eventObj = form.eventObj;
+                }
+            }
+            ShowEventInfo();
         }
 
-        private void btInfoEvent_MouseLeave(object sender, EventArgs e)
+        /// <summary>
+        /// The flag beside the editor shows while the note has an event.
+        /// </summary>
+        private void ShowEventInfo()
         {
-            throw new NotImplementedException(); // [reminders]
-        }
-
-        private void btInfoEvent_MouseMove(object sender, MouseEventArgs e)
-        {
-            throw new NotImplementedException(); // [reminders]
-        }
-
-        private void btInfoEvent_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException(); // [reminders]
-        }
-
-        private void btEventInfo_MouseLeave(object sender, EventArgs e)
-        {
-            throw new NotImplementedException(); // [reminders]
-        }
-
-        private void btEventInfo_MouseMove(object sender, MouseEventArgs e)
-        {
-            throw new NotImplementedException(); // [reminders]
-        }
-
-        private void btShowCalendarForm_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException(); // [reminders]
-        }
-
-        private void btCreateBirthday_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException(); // [reminders]
-        }
-
-        private void btShowPnCreateEvent_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException(); // [reminders]
-        }
-
-        private void btTimer_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException(); // [reminders]
-        }
-
-        private void timerToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException(); // [reminders]
-        }
-
-        private void birthdayToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException(); // [reminders]
+            Event ev = EditorEvent();
+            btInfoEvent.Visible = ev != null;
+            if (ev != null) btInfoEvent.BackgroundImage = ev.EventType == 'b' ? Properties.Resources.party_small : Properties.Resources.flag_gray;
         }
 
         private void eventToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException(); // [reminders]
+            OpenEventForm('e');
         }
+
+        private void btShowPnCreateEvent_Click(object sender, EventArgs e)
+        {
+            OpenEventForm('e');
+        }
+
+        private void lbOpenEventPanel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            OpenEventForm('e');
+        }
+
+        /// <summary>
+        /// Opens the side panel of the editor with its link to create an event, or closes it to
+        /// its edge.
+        /// </summary>
+        private void btOpenPnSetEvent_Click(object sender, EventArgs e)
+        {
+            int right = pnForEvent.Right;
+            pnForEvent.Width = pnForEvent.Width > btOpenPnSetEvent.Width ? btOpenPnSetEvent.Width : 220;
+            pnForEvent.Left = right - pnForEvent.Width;
+            pnForEvent.BringToFront();
+        }
+
+        private void btInfoEvent_Click(object sender, EventArgs e)
+        {
+            OpenEventForm('e');
+        }
+
+        private void btInfoEvent_MouseLeave(object sender, EventArgs e)
+        {
+            Button_MouseLeave_ForHelp(sender, e);
+        }
+
+        private void btInfoEvent_MouseMove(object sender, MouseEventArgs e)
+        {
+            Button_MouseMove_ForHelp(sender, e);
+        }
+
+        private void btEventInfo_MouseLeave(object sender, EventArgs e)
+        {
+            Button_MouseLeave_ForHelp(sender, e);
+        }
+
+        private void btEventInfo_MouseMove(object sender, MouseEventArgs e)
+        {
+            Button_MouseMove_ForHelp(sender, e);
+        }
+
+        /// <summary>
+        /// A tile's flag or party icon: sender is the note id.
+        /// </summary>
+        private void ShowEventClick(object sender, EventArgs e)
+        {
+            int noteId = Convert.ToInt32(sender);
+            Event ev = Event.GetByIdNote(noteId, Connection);
+            if (ev == null) return;
+            if (ev.EventType == 'b')
+            {
+                using (BirthdayCreateForm form = new BirthdayCreateForm(noteId, ev, Birthday.GetById(noteId, Connection), false, this))
+                    form.ShowDialog(this);
+            }
+            else
+            {
+                using (EventCreateForm form = new EventCreateForm(noteId, ev, false, this))
+                    form.ShowDialog(this);
+            }
+            if (CurrentMode == "Edit" && CurrentNoteId == noteId) ShowEventInfo();
+        }
+
+        private void birthdayToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenEventForm('b');
+        }
+
+        private void btCreateBirthday_Click(object sender, EventArgs e)
+        {
+            OpenEventForm('b');
+        }
+
+        #endregion
+
+        #region Calendar, timer
 
         private void showCalendarToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException(); // [reminders]
+            ShowCalendarForm calendar = ShowCalendarForm.GetShowCalendarFormObject(this);
+            calendar.Show();
+            calendar.Activate();
         }
 
-        private void ShowEventClick(object sender, EventArgs e)
+        private void btShowCalendarForm_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException(); // [reminders]
+            showCalendarToolStripMenuItem_Click(sender, e);
         }
+
+        private void timerToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (timerForm == null || timerForm.IsDisposed) timerForm = new TimerForm(lbTimer);
+            timerForm.Show();
+            timerForm.Activate();
+        }
+
+        private void btTimer_Click(object sender, EventArgs e)
+        {
+            timerToolStripMenuItem_Click(sender, e);
+        }
+
+        #endregion
     }
 }

@@ -159,6 +159,7 @@ namespace ProductNote
             birthdayObj = null;
             FilesArea.ClearAllFiles();
             HideFilesArea();
+            ShowEventInfo();
             unsavedData = false;
         }
 

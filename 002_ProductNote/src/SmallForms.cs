@@ -138,18 +138,100 @@ namespace ProductNote
     {
         public AboutEvent()
         {
-            throw new NotImplementedException(); // [reminders]
+            Icon = Properties.Resources.icon;
+            Text = Dictionary.GetPhraseByKey("About events");
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            StartPosition = FormStartPosition.CenterParent;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            ClientSize = new Size(380, 230);
+            Button ok = new Button { Text = Dictionary.GetPhraseByKey("OK"), DialogResult = DialogResult.OK, Location = new Point(295, 195) };
+            Controls.Add(new Label
+            {
+                Location = new Point(10, 10), Size = new Size(360, 180),
+                Text = Dictionary.GetPhraseByKey("An event reminds you of its note: once at a date and time, or again and again every day, "
+                    + "on a day of the week, on a day of the month or on a day of the year.") + "\n\n"
+                    + Dictionary.GetPhraseByKey("A reminder can come some hours or days before the event and be repeated until it comes. "
+                    + "A one-time event can delete itself, or itself and its note, once it is read.") + "\n\n"
+                    + Dictionary.GetPhraseByKey("When an event comes, a window pops up; all active events are listed from the tray icon's menu.")
+            });
+            Controls.Add(ok);
+            AcceptButton = ok;
         }
     }
 
     /// <summary>
-    /// The countdown timer.
+    /// The countdown timer: the user sets a time and starts it; the remaining time shows in the
+    /// main window's label, and the program alerts when it runs out.
     /// </summary>
     public class TimerForm : Form
     {
-        public TimerForm()
+        private readonly Label display;
+        private readonly NumericUpDown hours = new NumericUpDown { Maximum = 99, Location = new Point(10, 30), Width = 50 };
+        private readonly NumericUpDown minutes = new NumericUpDown { Maximum = 59, Location = new Point(70, 30), Width = 50, Value = 5 };
+        private readonly NumericUpDown seconds = new NumericUpDown { Maximum = 59, Location = new Point(130, 30), Width = 50 };
+        private readonly Timer ticker = new Timer { Interval = 1000 };
+        private DateTime end;
+
+        /// <param name="display">The label that shows the remaining time.</param>
+        public TimerForm(Label display)
         {
-            throw new NotImplementedException(); // [reminders]
+            this.display = display;
+            Icon = Properties.Resources.icon;
+            Text = Dictionary.GetPhraseByKey("Timer");
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            StartPosition = FormStartPosition.CenterScreen;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            ClientSize = new Size(280, 95);
+            Button start = new Button { Text = Dictionary.GetPhraseByKey("Start"), Location = new Point(114, 62), Name = "btStart" };
+            Button stop = new Button { Text = Dictionary.GetPhraseByKey("Stop"), Location = new Point(195, 62), Name = "btStop" };
+            start.Click += delegate { Start(new TimeSpan((int)hours.Value, (int)minutes.Value, (int)seconds.Value)); };
+            stop.Click += delegate { Stop(); };
+            Controls.AddRange(new Control[] { new Label { Text = Dictionary.GetPhraseByKey("Hours, minutes, seconds") + ":", Location = new Point(10, 10), AutoSize = true },
+                hours, minutes, seconds, start, stop });
+            AcceptButton = start;
+            ticker.Tick += delegate { Tick(); };
+            // Closing the window keeps the countdown going.
+            FormClosing += delegate(object sender, FormClosingEventArgs e)
+            {
+                if (e.CloseReason != CloseReason.UserClosing) return;
+                e.Cancel = true;
+                Hide();
+            };
+        }
+
+        public bool Running
+        {
+            get { return ticker.Enabled; }
+        }
+
+        public void Start(TimeSpan time)
+        {
+            if (time <= TimeSpan.Zero) return;
+            end = DateTime.Now + time;
+            ticker.Start();
+            Tick();
+            Hide();
+        }
+
+        public void Stop()
+        {
+            ticker.Stop();
+            display.Text = string.Empty;
+        }
+
+        private void Tick()
+        {
+            TimeSpan left = end - DateTime.Now;
+            if (left > TimeSpan.Zero)
+            {
+                display.Text = left.ToString(@"hh\:mm\:ss");
+                return;
+            }
+            Stop();
+            System.Media.SystemSounds.Exclamation.Play();
+            MessageBox.Show(Dictionary.GetPhraseByKey("Time is up!"), Dictionary.GetPhraseByKey("Timer"), MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }
 
