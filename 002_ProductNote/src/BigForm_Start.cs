@@ -45,7 +45,11 @@ namespace ProductNote
         public void RestoreSettingsWhenLoad(bool isLoading)
         {
             restoring = true;
-            if (isLoading) Settings.Reload();
+            if (isLoading)
+            {
+                Settings.Reload();
+                Language.ReloadLanguages();
+            }
             Dictionary.CurrentDictionary = Dictionary.GetAllTextsOnForms(Settings.CurrentLanguage, Connection);
             Dictionary.SetAllTextsOnFormFromCurrentDictionary(Dictionary.CurrentDictionary, this, cmsForNotifyIcon, cmsContextTree, cmsContextgvTags, cmContextGrid, cmsRTBNote, cmsRTBTags);
 

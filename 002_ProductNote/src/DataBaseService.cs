@@ -81,6 +81,30 @@ namespace ProductNote
         };
 
         /// <summary>
+        /// The English hints that a right click on a main button shows, keyed by the button's name
+        /// ("\r\n" written out where a line breaks).
+        /// </summary>
+        private static readonly string[][] ButtonHints =
+        {
+            new[] { "bNew", "Clears the editor\\r\\nfor a new note." },
+            new[] { "bSave", "Saves the note\\r\\nof the editor." },
+            new[] { "bKey", "Encrypts the note with a key,\\r\\nor decrypts it." },
+            new[] { "btEncrypt", "Encrypts the note with a key,\\r\\nor decrypts it." },
+            new[] { "btAdvanced", "Shows the editor alone,\\r\\nor everything again." },
+            new[] { "btInfoEvent", "This note has an event:\\r\\nclick to see or change it." },
+            new[] { "btSortByName", "Orders the tags by name;\\r\\nagain turns the order round." },
+            new[] { "btSortByCount", "Orders the tags by their count\\r\\nof notes." },
+            new[] { "btColorSort", "Orders the tags by colour." },
+            new[] { "btCollapseAll", "Closes every tag of the tree." },
+            new[] { "btShowMode", "Changes how the notes show:\\r\\nshort, standard, full or grid." },
+            new[] { "btTimer", "Starts a countdown timer." },
+            new[] { "btCreateBirthday", "Makes the note a birthday\\r\\nthat reminds you every year." },
+            new[] { "btShowPnCreateEvent", "Makes an event that reminds\\r\\nyou of the note." },
+            new[] { "btShowCalendarForm", "Shows the calendar of events\\r\\nand birthdays." },
+            new[] { "btSearchOpen", "Searches the notes by words\\r\\nand by tags." }
+        };
+
+        /// <summary>
         /// Creates a new data file, protected with the default password, with the whole schema.
         /// </summary>
         public static void CreateSDFfile(string fileName)
@@ -100,7 +124,7 @@ namespace ProductNote
 
         /// <summary>
         /// Empties a data file and gives it the rows the program reads at start: the settings with
-        /// their defaults and the language English.
+        /// their defaults and the language English with its button hints.
         /// </summary>
         public static void ClearDatabase(SqlCeConnection conn)
         {
@@ -110,7 +134,9 @@ namespace ProductNote
                     Execute(conn, "DELETE FROM " + table);
                 foreach (object[] row in DefaultSettings)
                     Execute(conn, "INSERT INTO Settings (SettingName, Type, Value) VALUES (@p0, @p1, @p2)", row);
-                Execute(conn, "INSERT INTO Languages (Name, Alias) VALUES (@p0, @p1)", "English", "EN");
+                int english = Insert(conn, "INSERT INTO Languages (Name, Alias) VALUES (@p0, @p1)", "English", "EN");
+                foreach (string[] hint in ButtonHints)
+                    Dictionary.Insert(hint[0], hint[1], english, conn);
                 return 0;
             });
         }

@@ -193,8 +193,8 @@ namespace ProductNote
         private void Logic()
         {
             // Only the MD5 hash of the trimmed key is compared, so the key must match a stored
-            // hash exactly.
-            if( !HeshesRepository.Repository.Heshes.Contains( BigForm.GetMD5Hash(tbCode.Text.Trim()) ) )
+            // hash exactly; without a list of hashes every key is refused.
+            if( HeshesRepository.Repository.Heshes == null || !HeshesRepository.Repository.Heshes.Contains( BigForm.GetMD5Hash(tbCode.Text.Trim()) ) )
             {
                 MessageBox.Show( Dictionary.GetPhraseByKey("Invalid activation code"), Dictionary.GetPhraseByKey("Registration failed"), MessageBoxButtons.OK, MessageBoxIcon.Warning );
                 return;

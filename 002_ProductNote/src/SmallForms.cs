@@ -236,13 +236,23 @@ namespace ProductNote
     }
 
     /// <summary>
-    /// Shown after the registration helper restarted the program.
+    /// Shown after the registration helper restarted the program: the registration is done.
     /// </summary>
     public class SuccessRegistrationForm : Form
     {
         public SuccessRegistrationForm()
         {
-            throw new NotImplementedException(); // [settings]
+            Icon = Properties.Resources.icon;
+            Text = Dictionary.GetPhraseByKey("Registration");
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            StartPosition = FormStartPosition.CenterScreen;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            ClientSize = new Size(300, 90);
+            Button ok = new Button { Text = Dictionary.GetPhraseByKey("OK"), DialogResult = DialogResult.OK, Location = new Point(215, 58) };
+            Controls.Add(new Label { Text = Dictionary.GetPhraseByKey("Registration completed successfully. Thank you!"), Location = new Point(10, 15), Size = new Size(280, 35) });
+            Controls.Add(ok);
+            AcceptButton = ok;
         }
     }
 }

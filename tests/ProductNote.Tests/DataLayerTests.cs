@@ -17,7 +17,8 @@ namespace ProductNote.Tests
                 Assert.Equal("EN", file.Scalar("SELECT Value FROM Settings WHERE SettingName=@p0", "CurrentLanguage"));
                 Assert.Equal(1L, Convert.ToInt64(file.Scalar("SELECT COUNT(*) FROM Settings WHERE SettingName=@p0", "panelLeftConteiner_Collaps")));
                 Assert.Equal("English", file.Scalar("SELECT Name FROM Languages WHERE Alias=@p0", "EN"));
-                foreach (string table in new[] { "Notes", "Tags", "NotesTags", "OtherFiles", "BinaryFiles", "Events", "ShedulerTable", "Birthdays", "Dictionary" })
+                Assert.Contains("saves the note", Dictionary.GetAllTextsOnForms("EN", file.Connection)["bSave"].Text, StringComparison.OrdinalIgnoreCase);
+                foreach (string table in new[] { "Notes", "Tags", "NotesTags", "OtherFiles", "BinaryFiles", "Events", "ShedulerTable", "Birthdays" })
                     Assert.Equal(0L, Convert.ToInt64(file.Scalar("SELECT COUNT(*) FROM " + table)));
                 VerificationDBVersion.Verification(file.Connection);
             }
