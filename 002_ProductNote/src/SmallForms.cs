@@ -41,20 +41,35 @@ namespace ProductNote
     {
         public static TextBox Build(Form form, string title, string label, string textBoxName)
         {
+            Button ok = SmallDialog.Setup(form, title, 280, 90);
+            ok.Left -= 81;
+            TextBox box = new TextBox { Name = textBoxName, Location = new Point(10, 30), Width = 260 };
+            Button cancel = new Button { Text = Dictionary.GetPhraseByKey("Cancel"), DialogResult = DialogResult.Cancel, Location = new Point(195, ok.Top) };
+            form.Controls.AddRange(new Control[] { new Label { Text = label + ":", Location = new Point(10, 12), AutoSize = true }, box, cancel });
+            form.CancelButton = cancel;
+            return box;
+        }
+    }
+
+    /// <summary>
+    /// The look of the program's small dialogs: a fixed frame in the middle of the screen and an
+    /// OK button at the bottom right.
+    /// </summary>
+    internal static class SmallDialog
+    {
+        public static Button Setup(Form form, string title, int width, int height)
+        {
             form.Icon = Properties.Resources.icon;
             form.Text = title;
             form.FormBorderStyle = FormBorderStyle.FixedDialog;
             form.StartPosition = FormStartPosition.CenterScreen;
             form.MaximizeBox = false;
             form.MinimizeBox = false;
-            form.ClientSize = new Size(280, 90);
-            TextBox box = new TextBox { Name = textBoxName, Location = new Point(10, 30), Width = 260 };
-            Button ok = new Button { Text = Dictionary.GetPhraseByKey("OK"), DialogResult = DialogResult.OK, Location = new Point(114, 58) };
-            Button cancel = new Button { Text = Dictionary.GetPhraseByKey("Cancel"), DialogResult = DialogResult.Cancel, Location = new Point(195, 58) };
-            form.Controls.AddRange(new Control[] { new Label { Text = label + ":", Location = new Point(10, 12), AutoSize = true }, box, ok, cancel });
+            form.ClientSize = new Size(width, height);
+            Button ok = new Button { Text = Dictionary.GetPhraseByKey("OK"), DialogResult = DialogResult.OK, Location = new Point(width - 85, height - 32) };
+            form.Controls.Add(ok);
             form.AcceptButton = ok;
-            form.CancelButton = cancel;
-            return box;
+            return ok;
         }
     }
 
@@ -138,14 +153,7 @@ namespace ProductNote
     {
         public AboutEvent()
         {
-            Icon = Properties.Resources.icon;
-            Text = Dictionary.GetPhraseByKey("About events");
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ClientSize = new Size(380, 230);
-            Button ok = new Button { Text = Dictionary.GetPhraseByKey("OK"), DialogResult = DialogResult.OK, Location = new Point(295, 195) };
+            SmallDialog.Setup(this, Dictionary.GetPhraseByKey("About events"), 380, 230);
             Controls.Add(new Label
             {
                 Location = new Point(10, 10), Size = new Size(360, 180),
@@ -155,8 +163,6 @@ namespace ProductNote
                     + "A one-time event can delete itself, or itself and its note, once it is read.") + "\n\n"
                     + Dictionary.GetPhraseByKey("When an event comes, a window pops up; all active events are listed from the tray icon's menu.")
             });
-            Controls.Add(ok);
-            AcceptButton = ok;
         }
     }
 
@@ -177,20 +183,15 @@ namespace ProductNote
         public TimerForm(Label display)
         {
             this.display = display;
-            Icon = Properties.Resources.icon;
-            Text = Dictionary.GetPhraseByKey("Timer");
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterScreen;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ClientSize = new Size(280, 95);
-            Button start = new Button { Text = Dictionary.GetPhraseByKey("Start"), Location = new Point(114, 62), Name = "btStart" };
-            Button stop = new Button { Text = Dictionary.GetPhraseByKey("Stop"), Location = new Point(195, 62), Name = "btStop" };
+            Button start = SmallDialog.Setup(this, Dictionary.GetPhraseByKey("Timer"), 280, 95);
+            start.Text = Dictionary.GetPhraseByKey("Start");
+            start.DialogResult = DialogResult.None;
+            start.Left -= 81;
+            Button stop = new Button { Text = Dictionary.GetPhraseByKey("Stop"), Location = new Point(195, start.Top) };
             start.Click += delegate { Start(new TimeSpan((int)hours.Value, (int)minutes.Value, (int)seconds.Value)); };
             stop.Click += delegate { Stop(); };
             Controls.AddRange(new Control[] { new Label { Text = Dictionary.GetPhraseByKey("Hours, minutes, seconds") + ":", Location = new Point(10, 10), AutoSize = true },
-                hours, minutes, seconds, start, stop });
-            AcceptButton = start;
+                hours, minutes, seconds, stop });
             ticker.Tick += delegate { Tick(); };
             // Closing the window keeps the countdown going.
             FormClosing += delegate(object sender, FormClosingEventArgs e)
@@ -242,17 +243,8 @@ namespace ProductNote
     {
         public SuccessRegistrationForm()
         {
-            Icon = Properties.Resources.icon;
-            Text = Dictionary.GetPhraseByKey("Registration");
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterScreen;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ClientSize = new Size(300, 90);
-            Button ok = new Button { Text = Dictionary.GetPhraseByKey("OK"), DialogResult = DialogResult.OK, Location = new Point(215, 58) };
+            SmallDialog.Setup(this, Dictionary.GetPhraseByKey("Registration"), 300, 90);
             Controls.Add(new Label { Text = Dictionary.GetPhraseByKey("Registration completed successfully. Thank you!"), Location = new Point(10, 15), Size = new Size(280, 35) });
-            Controls.Add(ok);
-            AcceptButton = ok;
         }
     }
 }
