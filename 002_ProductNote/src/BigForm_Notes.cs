@@ -299,9 +299,12 @@ namespace ProductNote
             lbTagsHint.BringToFront();
         }
 
+        /// <summary>
+        /// The hints stay while the user goes to choose one of them.
+        /// </summary>
         private void rtbTags_Leave(object sender, EventArgs e)
         {
-            if (!lbTagsHint.Focused) lbTagsHint.Visible = false;
+            if (!lbTagsHint.Focused && !lbTagsHint.ClientRectangle.Contains(lbTagsHint.PointToClient(Cursor.Position))) lbTagsHint.Visible = false;
         }
 
         private void rtbTags_Click(object sender, EventArgs e)

@@ -22,7 +22,8 @@ namespace ProductNote
         private void BigTree_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             BigTree.SelectedNode = e.Node;
-            if (e.Button != MouseButtons.Left) return;
+            // A click on the plus only opens or closes the tag.
+            if (e.Button != MouseButtons.Left || !e.Node.Bounds.Contains(e.Location)) return;
             if (e.Node.Level == 0)
             {
                 selectedTreeNode = e.Node.ImageKey;

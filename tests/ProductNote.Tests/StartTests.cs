@@ -42,5 +42,26 @@ namespace ProductNote.Tests
                 }
             }
         }
+
+        [Fact]
+        public void TheGridShowsAPageAtATimeAndTheLayoutComesFromSettings()
+        {
+            using (DataFile file = new DataFile())
+            {
+                for (int i = 0; i < 3; i++) Note.Insert("n" + i, "", DateTime.Now.AddMinutes(i), DateTime.Now, null, false, file.Connection);
+                Settings.CountItemsOnPage = 2;
+                Settings.GridBlogViewMode = "Small";
+                Settings.PanelLeftConteiner_Collaps = true;
+                using (BigForm form = Start())
+                {
+                    Assert.Equal(GridBlogNew.ShowMode.Small, form.CurrentGridShowMode);
+                    Assert.False(form.Controls.Find("panelLeftConteiner", true)[0].Visible);
+                    Assert.Equal(2, form.gridBlogNew.gridBlogItems.Count);
+                    form.Controls.Find("GridPanel", true)[0].Parent.Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<Button>())
+                        .Single(b => b.Text == ">").PerformClick();
+                    Assert.Single(form.gridBlogNew.gridBlogItems);
+                }
+            }
+        }
     }
 }
