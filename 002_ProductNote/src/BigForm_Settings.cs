@@ -62,7 +62,7 @@ namespace ProductNote
                 e.Graphics.MeasureString(text, font, e.MarginBounds.Size, StringFormat.GenericTypographic, out chars, out lines);
                 e.Graphics.DrawString(text.Substring(0, chars), font, Brushes.Black, e.MarginBounds, StringFormat.GenericTypographic);
                 checkPrint += chars;
-                e.HasMorePages = chars < text.Length;
+                e.HasMorePages = chars > 0 && chars < text.Length;
             }
             if (!e.HasMorePages) checkPrint = 0;
         }

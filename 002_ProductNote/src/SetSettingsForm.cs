@@ -1473,7 +1473,7 @@ namespace ProductNote
                 if (!showReestr)
                 {
                     //считать значения из реестра, если форма показана первый раз
-                    RegistryKey local = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run\", true);
+                    RegistryKey local = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run\");
                     Object appPath = local.GetValue("PortableNotes");
                     if (appPath != null)
                     {
@@ -2026,7 +2026,7 @@ namespace ProductNote
                 if (MessageBox.Show(Dictionary.GetPhraseByKey("Are you sure you want to add Portable Notes to autorun?"),
                     Dictionary.GetPhraseByKey("Question"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                     return;
-                RegistryKey local = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run\", true);
+                RegistryKey local = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run\");
                 // The value stores the full path of the running executable. If the portable folder
                 // is moved, the entry keeps pointing to the old path until it is saved again.
                 local.SetValue("PortableNotes", Application.ExecutablePath);
@@ -2036,7 +2036,7 @@ namespace ProductNote
                 if (MessageBox.Show(Dictionary.GetPhraseByKey("Are you sure you want to delete Portable Notes from autorun?"),
                     Dictionary.GetPhraseByKey("Question"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                     return;
-                RegistryKey local = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run\", true);
+                RegistryKey local = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run\");
                 Object appPath = local.GetValue("PortableNotes");
                 // DeleteValue throws when the value is missing, so it is called only after
                 // GetValue has found it.

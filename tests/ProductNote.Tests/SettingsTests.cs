@@ -95,6 +95,30 @@ namespace ProductNote.Tests
         }
 
         [Fact]
+        public void StartWithTheSystemAndPagingAreApplied()
+        {
+            using (DataFile file = new DataFile())
+            using (BigForm form = StartTests.Start())
+            {
+                Microsoft.Win32.RegistryKey run = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run\");
+                SetSettingsForm settings = Settings(form, "Start settings");
+                Ui.Find<CheckBox>(settings, "cbStartWithWindows").Checked = true;
+                Ui.Answering(() => Ui.Find<Button>(settings, "btApply").PerformClick(), DialogResult.Yes);
+                Assert.Equal(Application.ExecutablePath, run.GetValue("PortableNotes"));
+                Ui.Find<CheckBox>(settings, "cbStartWithWindows").Checked = false;
+                Ui.Answering(() => Ui.Find<Button>(settings, "btApply").PerformClick(), DialogResult.Yes);
+                Assert.Null(run.GetValue("PortableNotes"));
+
+                Ui.Find<ListBox>(settings, "lbTabs").SelectedItem = "Paging";
+                Ui.Find<NumericUpDown>(settings, "nudCountNotesOnPage").Value = 30;
+                Ui.Answering(() => Ui.Find<Button>(settings, "btApply").PerformClick(), DialogResult.OK);
+                settings.Dispose();
+                Assert.Equal(30, ProductNote.Settings.CountItemsOnPage);
+                Assert.Equal(30, form.gridBlogPager.CountItemsOnPage);
+            }
+        }
+
+        [Fact]
         public void APasswordSetOnTheFileIsNeededToOpenItAndIsRemovedAgain()
         {
             using (DataFile file = new DataFile())
@@ -163,6 +187,17 @@ namespace ProductNote.Tests
                     Assert.Equal(0, run("milk"));
                     search.Dispose();
                 }
+            }
+        }
+
+        [Fact]
+        public void TheHelpDocumentIsExtracted()
+        {
+            using (DataFile file = new DataFile())
+            {
+                string help = Path.Combine(file.Folder, "help.html");
+                BigForm.CreateHelpFile("EN", help);
+                Assert.Contains("Portable Tag Notes", File.ReadAllText(help));
             }
         }
 
