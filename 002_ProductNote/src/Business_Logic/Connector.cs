@@ -15,6 +15,8 @@ namespace ProductNote.Business_Logic
 
         public static void StartConnector(BigForm bigForm)
         {
+            // Only Windows sends WM_COPYDATA; elsewhere a second start has nothing to hand on.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) return;
             if (receiver != null) receiver.ReleaseHandle();
             receiver = new Receiver(bigForm);
         }
