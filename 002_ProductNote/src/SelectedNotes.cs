@@ -993,6 +993,8 @@ namespace ProductNote
                     {
                         Event evntDB = Event.GetByIdNote(checkingNote.Id, Connection);
                         Event evntDBNew = Event.GetByIdNote(note.Id, connForNewDB);
+                        // The source's event and birthday belong to the matching note here.
+                        if (evntDBNew != null) evntDBNew.IdNote = checkingNote.Id;
                         // An event is copied only when the main note has none. When both have
                         // events that differ, the user decides whether to replace the existing
                         // one. Equal events are left alone.
@@ -1001,9 +1003,12 @@ namespace ProductNote
                             Event.Insert(evntDBNew, false, Connection);
                             if (evntDBNew.EventType == 'b')
                             {
-                                Birthday birthdayDBNew = Birthday.GetById(evntDBNew.IdNote, connForNewDB);
+                                Birthday birthdayDBNew = Birthday.GetById(note.Id, connForNewDB);
                                 if (birthdayDBNew != null)
+                                {
+                                    birthdayDBNew.IdEvent = checkingNote.Id;
                                     Birthday.Insert(birthdayDBNew, Connection);
+                                }
                             }
                             ShedulerTable.InsertDataFromEvent(evntDBNew, null, Connection);
                         }
@@ -1019,9 +1024,10 @@ namespace ProductNote
                                     Event.Update(evntDBNew, Connection);
                                     if (evntDBNew.EventType == 'b')
                                     {
-                                        Birthday birthdayDBNew = Birthday.GetById(evntDBNew.IdNote, connForNewDB);
+                                        Birthday birthdayDBNew = Birthday.GetById(note.Id, connForNewDB);
                                         if (birthdayDBNew != null)
                                         {
+                                            birthdayDBNew.IdEvent = checkingNote.Id;
                                             Birthday.Update(birthdayDBNew, Connection);
                                         }
                                     }

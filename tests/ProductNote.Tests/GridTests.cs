@@ -145,7 +145,7 @@ namespace ProductNote.Tests
             using (DataFile file = new DataFile())
             {
                 int[] ids = Seed(source);
-                Note.Insert("note 0", "", DateTime.Now, DateTime.Now, null, false, file.Connection);
+                Note.Insert("note 1", "", DateTime.Now, DateTime.Now, null, false, file.Connection);
                 DataBaseService.ChangePasswordForDataBase(string.Format(BigForm.connStrDefault, source.Path_, DataBaseService.DefaultPassword),
                     string.Format(BigForm.connStrDefault, source.Path_, "src"));
                 using (BigForm form = StartTests.Start())
@@ -167,6 +167,7 @@ namespace ProductNote.Tests
                     foreach (Note note in notes)
                         Assert.Equal("t,merged", string.Join(",", Tags.GetTagsByNoteId(note.Id, file.Connection).Select(t => t.Text)));
                     Assert.Equal(3, form.gridBlogNew.gridBlogItems.Count);
+                    Assert.Equal("note 1", Note.GetNote(Assert.Single(Note.GetAllIdIfNoteHaveEvent(file.Connection)), file.Connection).Title);
                 }
             }
         }
