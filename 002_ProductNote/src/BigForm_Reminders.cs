@@ -17,14 +17,20 @@ namespace ProductNote
         }
 
         /// <summary>
-        /// Opens the form of the note's event (birthday: 'b') or of a new one. A saved note's event
-        /// is written by the form; a new note's waits in eventObj / birthdayObj for its save.
+        /// Opens the form of the editor's note's event, or of a new one (birthday: 'b').
         /// </summary>
         private void OpenEventForm(char type)
         {
             Event ev = EditorEvent();
-            if (ev != null) type = ev.EventType;
-            int noteId = CurrentMode == "Edit" ? CurrentNoteId : -1;
+            OpenEventForm(CurrentMode == "Edit" ? CurrentNoteId : -1, ev, ev != null ? ev.EventType : type);
+        }
+
+        /// <summary>
+        /// Opens the event or birthday form of the note. A saved note's event is written by the
+        /// form; the unsaved note's (id -1) waits in eventObj / birthdayObj for its save.
+        /// </summary>
+        private void OpenEventForm(int noteId, Event ev, char type)
+        {
             if (type == 'b')
             {
                 Birthday birthday = noteId == -1 ? birthdayObj : Birthday.GetById(noteId, Connection);
@@ -118,18 +124,7 @@ namespace ProductNote
         {
             int noteId = Convert.ToInt32(sender);
             Event ev = Event.GetByIdNote(noteId, Connection);
-            if (ev == null) return;
-            if (ev.EventType == 'b')
-            {
-                using (BirthdayCreateForm form = new BirthdayCreateForm(noteId, ev, Birthday.GetById(noteId, Connection), false, this))
-                    form.ShowDialog(this);
-            }
-            else
-            {
-                using (EventCreateForm form = new EventCreateForm(noteId, ev, false, this))
-                    form.ShowDialog(this);
-            }
-            if (CurrentMode == "Edit" && CurrentNoteId == noteId) ShowEventInfo();
+            if (ev != null) OpenEventForm(noteId, ev, ev.EventType);
         }
 
         private void birthdayToolStripMenuItem_Click(object sender, EventArgs e)

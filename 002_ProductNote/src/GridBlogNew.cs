@@ -326,6 +326,7 @@ namespace ProductNote
             get { return countItemsOnPage; }
             set
             {
+                if (countItemsOnPage == Math.Max(1, value)) return;
                 countItemsOnPage = Math.Max(1, value);
                 CurrentPage = 0;
                 if (PageChanged != null) PageChanged();
