@@ -89,10 +89,12 @@ namespace ProductNote
         #region Select
 
         /// <summary>
-        /// Marks a shown tile as selected or not: its select button and its title strip.
+        /// Marks a shown note as selected or not: a tile's select button and its title strip, or
+        /// its row of the grid.
         /// </summary>
         private void SetSelectionMark(int noteId, bool selected)
         {
+            if (CurrentGridShowMode == GridBlogNew.ShowMode.Grid) gridBlogNew.gridNotes.MarkSelected(noteId, selected);
             Control[] found = GridPanel.Controls.Find("lSelect_" + noteId, true);
             if (found.Length == 0) return;
             ((Button)found[0]).BackgroundImage = selected ? Properties.Resources.select_true : Properties.Resources.select;
@@ -124,7 +126,7 @@ namespace ProductNote
         {
             foreach (int noteId in Note.GetAllId(Connection))
                 if (!selectedNotes.Contains(noteId)) selectedNotes.Add(noteId);
-            foreach (int noteId in gridBlogNew.gridBlogItems.Keys) SetSelectionMark(noteId, true);
+            foreach (int noteId in gridBlogNew.ShownPage) SetSelectionMark(noteId, true);
         }
 
         /// <summary>
@@ -132,7 +134,7 @@ namespace ProductNote
         /// </summary>
         private void selectAllToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            foreach (int noteId in gridBlogNew.gridBlogItems.Keys)
+            foreach (int noteId in gridBlogNew.ShownPage)
             {
                 if (!selectedNotes.Contains(noteId)) selectedNotes.Add(noteId);
                 SetSelectionMark(noteId, true);
@@ -142,12 +144,12 @@ namespace ProductNote
         private void deselectAllToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             selectedNotes.Clear();
-            foreach (int noteId in gridBlogNew.gridBlogItems.Keys) SetSelectionMark(noteId, false);
+            foreach (int noteId in gridBlogNew.ShownPage) SetSelectionMark(noteId, false);
         }
 
         private void deselectAllInToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            foreach (int noteId in gridBlogNew.gridBlogItems.Keys)
+            foreach (int noteId in gridBlogNew.ShownPage)
             {
                 selectedNotes.Remove(noteId);
                 SetSelectionMark(noteId, false);

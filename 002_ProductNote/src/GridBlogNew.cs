@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlServerCe;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace ProductNote
@@ -18,6 +19,11 @@ namespace ProductNote
         public Dictionary<int, GridBlogItemNew> gridBlogItems = new Dictionary<int, GridBlogItemNew>();
         public GridBlogPager gridBlogPager;
         public GridNotes gridNotes;
+
+        /// <summary>
+        /// The notes of the page drawn last, as tiles or as the rows of the grid.
+        /// </summary>
+        public List<int> ShownPage = new List<int>();
 
         private const int SpaceBetweenItems = 2;
         private readonly Panel gridPanel;
@@ -50,6 +56,9 @@ namespace ProductNote
             this.showEventClick = showEventClick;
             this.bigForm = bigForm;
             gridBlogPager = pager;
+            // A grid built again on the same panel (another data file) takes the place of the one
+            // before it: what that one put into the panel goes.
+            foreach (Control old in gridPanel.Controls.Cast<Control>().ToArray()) old.Dispose();
             if (pager != null)
                 pager.PageChanged = delegate { Draw(); };
         }
@@ -171,7 +180,7 @@ namespace ProductNote
         private void Draw()
         {
             if (shownConnection == null) return;
-            List<int> page = gridBlogPager == null ? shownIds : gridBlogPager.Page(shownIds);
+            List<int> page = ShownPage = gridBlogPager == null ? shownIds : gridBlogPager.Page(shownIds);
             Dictionary<int, char> events = EventTypes(page, shownConnection);
             List<Note> notes = Note.GetNotesByIds(string.Join(",", page), shownConnection);
             notes.Sort((a, b) => page.IndexOf(a.Id).CompareTo(page.IndexOf(b.Id)));
@@ -181,7 +190,7 @@ namespace ProductNote
             if (shownMode == ShowMode.Grid)
             {
                 AddGrid();
-                gridNotes.Fill(notes, events);
+                gridNotes.Fill(notes, events, selected);
             }
             else
             {
@@ -257,7 +266,7 @@ namespace ProductNote
             };
         }
 
-        public void Fill(List<Note> notes, Dictionary<int, char> events)
+        public void Fill(List<Note> notes, Dictionary<int, char> events, List<int> selected)
         {
             View.Rows.Clear();
             foreach (Note note in notes)
@@ -267,7 +276,17 @@ namespace ProductNote
                 View.Rows[row].Tag = note.Id;
                 char type;
                 if (events.TryGetValue(note.Id, out type)) SetMark(View.Rows[row], type);
+                MarkSelected(note.Id, selected.Contains(note.Id));
             }
+        }
+
+        /// <summary>
+        /// A selected note's row in the colour of a selected tile's title.
+        /// </summary>
+        public void MarkSelected(int noteId, bool selected)
+        {
+            foreach (DataGridViewRow row in View.Rows)
+                if (noteId.Equals(row.Tag)) row.DefaultCellStyle.BackColor = selected ? Settings.ColorSelectedTitleGridBlogItem : Color.Empty;
         }
 
         public void SetEventMarkFromGridItem(bool hasEvent, int noteId)

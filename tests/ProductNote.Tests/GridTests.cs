@@ -74,6 +74,17 @@ namespace ProductNote.Tests
                     form.gridBlogNew.gridBlogItems[ids[0]].lSelect_.PerformClick();
                     form.gridBlogNew.gridBlogItems[ids[1]].lSelect_.PerformClick();
                     Assert.Equal(new[] { ids[0], ids[1] }, form.selectedNotes);
+
+                    Ui.Find<Button>(form, "btShowMode").PerformClick();
+                    DataGridView table = form.gridBlogNew.gridNotes.View;
+                    Func<int[]> marked = () => table.Rows.Cast<DataGridViewRow>()
+                        .Where(r => r.DefaultCellStyle.BackColor == Settings.ColorSelectedTitleGridBlogItem).Select(r => (int)r.Tag).OrderBy(i => i).ToArray();
+                    Assert.Equal(new[] { ids[0], ids[1] }, marked());
+                    menu.Items["deselectAllInToolStripMenuItem"].PerformClick();
+                    Assert.Empty(form.selectedNotes);
+                    Assert.Empty(marked());
+                    menu.Items["selectAllToolStripMenuItem1"].PerformClick();
+                    Assert.Equal(ids, marked());
                 }
                 using (SelectedNotes dialog = new SelectedNotes(new List<int> { ids[0], ids[1] }, SelectedNotes.Mode.Delete))
                 {
@@ -203,12 +214,16 @@ namespace ProductNote.Tests
             using (DataFile file = new DataFile())
             {
                 int note = Note.Insert("elsewhere", "", DateTime.Now, DateTime.Now, null, false, other.Connection);
+                Note.Insert("here", "", DateTime.Now, DateTime.Now, null, false, file.Connection);
                 using (BigForm form = StartTests.Start())
                 {
-                    Assert.Empty(form.gridBlogNew.gridBlogItems);
                     form.OpenDataFile(other.Path_);
                     Assert.Equal(other.Path_, BigForm.FileDBPath);
                     Assert.Equal(new[] { note }, form.gridBlogNew.gridBlogItems.Keys);
+                    GridBlogItemNew tile = form.gridBlogNew.gridBlogItems[note];
+                    Assert.Equal(new Control[] { tile.pBlogItemPanel_ }, Ui.Find<Panel>(form, "GridPanel").Controls.Cast<Control>());
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tile.lTitle_, new object[] { EventArgs.Empty });
+                    Assert.Equal(note, form.CurrentNoteId);
                 }
             }
         }
