@@ -588,7 +588,7 @@ namespace ProductNote
                             int count = Convert.ToInt32(buf.Substring(0, ind).Replace("[", "").Replace("]", "").Replace(" ", "")) + 1;
                             TargetNode.Text = " [" + count.ToString() + buf.Substring(ind);
 
-                            TargetNode.Nodes.Insert(TargetNode.Index + 1, nodeToBeMove);
+                            TargetNode.Nodes.Add(nodeToBeMove);
                         }
                     }
                     else
@@ -622,6 +622,7 @@ namespace ProductNote
                     
                     }
                     Tags.DeleteRelationsBetweenNoteAndTag(nodeToMoveNodeTag, nodeToBeMoveParentTag, Connection);
+                    Tags.DeleteUnusedTags(Connection);
                 }
 
                 return;

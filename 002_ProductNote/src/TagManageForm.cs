@@ -496,10 +496,11 @@ namespace ProductNote
                         return;
                 }
 
-                // Only the label shows the new name; the tag object loaded in the constructor
-                // keeps its text.
                 lbName.Text = newName;
                 Tags.Update(newName, tag.Id, BigForm.Connection);
+                // The dialog goes on with the tag that has the name now (after a merge, the one
+                // that had it already).
+                tag = Tags.GetByTagName(newName, BigForm.Connection);
                 action = true;
 
             }

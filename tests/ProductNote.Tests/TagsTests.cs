@@ -78,7 +78,31 @@ namespace ProductNote.Tests
         }
 
         [Fact]
-        public void RenamingATagOntoAnotherInTagManageFormMergesTheirNotes()
+        public void DraggingANoteOntoAnotherTagMovesItThere()
+        {
+            using (DataFile file = new DataFile())
+            {
+                Seed(file);
+                using (BigForm form = StartTests.Start())
+                {
+                    TreeView tree = StartTests.Tree(form);
+                    TreeNode from = tree.Nodes.Cast<TreeNode>().Single(n => n.Text.EndsWith(" a")), target = tree.Nodes[1];
+                    from.Expand();
+                    typeof(BigForm).GetField("nodeToBeMove", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, from.Nodes[0]);
+                    Point at = tree.PointToScreen(new Point(target.Bounds.X + 2, target.Bounds.Y + 2));
+                    DragEventArgs drop = new DragEventArgs(new DataObject("n"), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move);
+                    Ui.Answering(() => typeof(BigForm).GetMethod("BigTree_DragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { tree, drop }),
+                        DialogResult.OK);
+                    Assert.Equal(" [3] c", target.Text);
+                    Assert.Contains(target.Nodes.Cast<TreeNode>(), n => n.Text == "n");
+                }
+                Assert.Null(Tags.GetByTagName("a", file.Connection));
+                Assert.Equal(3, Tags.GetCountNotesForTagId(Tags.GetByTagName("c", file.Connection).Id, file.Connection));
+            }
+        }
+
+        [Fact]
+        public void RenamingATagOntoAnotherInTagManageFormMergesTheirNotesAndEachRenameIsStored()
         {
             using (DataFile file = new DataFile())
             {
@@ -88,9 +112,13 @@ namespace ProductNote.Tests
                     form.Show();
                     Ui.Find<TextBox>(form, "tbNewName").Text = "c";
                     Ui.Answering(() => Ui.Find<Button>(form, "btApply").PerformClick(), DialogResult.OK, DialogResult.OK);
+                    Assert.Null(Tags.GetByTagName("a", file.Connection));
+                    Assert.Equal(3, Tags.GetCountNotesForTagId(Tags.GetByTagName("c", file.Connection).Id, file.Connection));
+                    Ui.Find<TextBox>(form, "tbNewName").Text = "d";
+                    Ui.Answering(() => Ui.Find<Button>(form, "btApply").PerformClick(), DialogResult.OK);
                 }
-                Assert.Null(Tags.GetByTagName("a", file.Connection));
-                Assert.Equal(3, Tags.GetCountNotesForTagId(Tags.GetByTagName("c", file.Connection).Id, file.Connection));
+                Assert.Null(Tags.GetByTagName("c", file.Connection));
+                Assert.Equal(3, Tags.GetCountNotesForTagId(Tags.GetByTagName("d", file.Connection).Id, file.Connection));
             }
         }
 
