@@ -376,29 +376,37 @@ namespace ProductNote
             rtbEx.rtb1.SelectAll();
         }
 
+        /// <summary>
+        /// The box (Title or Tags) that their context menu cmsRTBTags was opened on.
+        /// </summary>
+        private RichTextBox TagsMenuBox
+        {
+            get { return (RichTextBox)cmsRTBTags.SourceControl; }
+        }
+
         private void cutTagsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            rtbTags.Cut();
+            TagsMenuBox.Cut();
         }
 
         private void copyTagsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            rtbTags.Copy();
+            TagsMenuBox.Copy();
         }
 
         private void pastTagsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            rtbTags.Paste(DataFormats.GetFormat(DataFormats.Text));
+            TagsMenuBox.Paste(DataFormats.GetFormat(DataFormats.Text));
         }
 
         private void deleteTagsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            rtbTags.SelectedText = string.Empty;
+            TagsMenuBox.SelectedText = string.Empty;
         }
 
         private void selectallTagsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            rtbTags.SelectAll();
+            TagsMenuBox.SelectAll();
         }
 
         private void openSearchToolStripMenuItem_Click(object sender, EventArgs e)

@@ -26,6 +26,15 @@ namespace ProductNote.Tests
             return string.Join(",", Tags.GetTagsByNoteId(noteId, file.Connection).Select(t => t.Text));
         }
 
+        /// <summary>
+        /// What the control does on a right-click: the message that opens its context menu.
+        /// </summary>
+        private static void RightClick(Control box)
+        {
+            Message message = Message.Create(box.Handle, 0x007B, box.Handle, new IntPtr(-1));
+            typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { message });
+        }
+
         [Fact]
         public void ANoteIsWrittenEditedAndDeleted()
         {
@@ -106,6 +115,24 @@ namespace ProductNote.Tests
                 Ui.Answering(() => form.rtbEx.btEncrypt.PerformClick(), "k1");
                 Assert.Equal(Encryption.EncryptionMode.Decrypt, form.CurrentEncryptMode);
                 Assert.Contains("1234", form.rtbEx.rtb1.Text);
+            }
+        }
+
+        [Fact]
+        public void TheMenuOfTheTitleAndTagsBoxesActsOnTheBoxItWasOpenedOn()
+        {
+            using (DataFile file = new DataFile())
+            using (BigForm form = StartTests.Start())
+            {
+                Type(form, "title", "tags", "");
+                ContextMenuStrip menu = form.tbTitle.ContextMenuStrip;
+                RightClick(form.tbTitle);
+                menu.Items["selectallTagsToolStripMenuItem"].PerformClick();
+                RightClick(form.tbTitle);
+                Assert.True(menu.Items["deleteTagsToolStripMenuItem"].Enabled);
+                menu.Items["deleteTagsToolStripMenuItem"].PerformClick();
+                Assert.Equal("", form.tbTitle.Text);
+                Assert.Equal("tags", form.rtbTags.Text);
             }
         }
 
