@@ -58,8 +58,9 @@ namespace ProductNote
         }
 
         /// <summary>
-        /// Marks the rows of the list as read: those due by the last revision leave the table, and
-        /// a recurring event whose occurrence was read is scheduled for its next one.
+        /// Marks the rows of the list as read: those due by the last revision leave the table with
+        /// every other row of their note due by then (the event goes with its reminders), and a
+        /// recurring event whose occurrence was read is scheduled for its next one.
         /// </summary>
         public static void DeleteEventWithReminderIfDateTimeReminderLow(List<ShedulerTable> list, DateTime lastRevision, SqlCeConnection conn)
         {
@@ -68,10 +69,9 @@ namespace ProductNote
                 foreach (ShedulerTable row in list)
                 {
                     if (row.DateTimeReminder > lastRevision) continue;
-                    DataBaseService.Execute(conn, "DELETE FROM ShedulerTable WHERE IdEvent=@p0 AND Type=@p1 AND DateTimeReminder<=@p2",
-                        row.IdEvent, row.Type.ToString(), row.DateTimeReminder);
+                    DataBaseService.Execute(conn, "DELETE FROM ShedulerTable WHERE IdEvent=@p0 AND DateTimeReminder<=@p1", row.IdEvent, lastRevision);
                     Event ev = Event.GetByIdNote(row.IdEvent, conn);
-                    if (row.Type == 'e' && ev != null && !ev.UseOnce
+                    if (ev != null && !ev.UseOnce
                         && Convert.ToInt32(DataBaseService.Scalar(conn, "SELECT COUNT(*) FROM ShedulerTable WHERE IdEvent=@p0 AND Type=@p1", row.IdEvent, "e")) == 0)
                     {
                         DataBaseService.Execute(conn, "DELETE FROM ShedulerTable WHERE IdEvent=@p0", row.IdEvent);

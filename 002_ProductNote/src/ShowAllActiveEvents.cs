@@ -566,8 +566,8 @@ namespace ProductNote
 
             // Для удаления лишних напоминаний
             List<ShedulerTable> listShedulerTable2 = new List<ShedulerTable>();
-            // Only the opened entry is handed to DeleteEventWithReminderIfDateTimeReminderLow, not
-            // the similar entries filtered out below.
+            // Only the opened entry is handed to DeleteEventWithReminderIfDateTimeReminderLow; the
+            // note's other due rows, filtered out below, go with it there.
             listShedulerTable2.Add(shedulerTableObj);
 
             List<ShedulerTable> listShedulerTable3 = new List<ShedulerTable>();

@@ -227,7 +227,7 @@ namespace ProductNote
             TimeSpan left = end - DateTime.Now;
             if (left > TimeSpan.Zero)
             {
-                display.Text = left.ToString(@"hh\:mm\:ss");
+                display.Text = ((int)left.TotalHours).ToString("00") + left.ToString(@"\:mm\:ss");
                 return;
             }
             Stop();

@@ -78,6 +78,31 @@ namespace ProductNote.Tests
         }
 
         [Fact]
+        public void OpeningANoteFromTheListReadsItsDueReminderWithItsEventAndARecurringOneComesAgain()
+        {
+            using (DataFile file = new DataFile())
+            {
+                int id = Note.Insert("daily", "", DateTime.Now, DateTime.Now, null, false, file.Connection);
+                DateTime when = DateTime.Now.AddSeconds(1);
+                Event.Insert(new Event(id, when, DateTime.Now, false, false, false, 0, 0, 0, 0, true, 1, false, -1, 'e'), true, file.Connection);
+                using (BigForm form = StartTests.Start())
+                {
+                    System.Threading.Thread.Sleep(1200);
+                    form.eventsSheduler.Revise();
+                    Assert.Equal("er", string.Concat(form.eventsSheduler.listShedulerTable.Select(r => r.Type).OrderBy(t => t)));
+                    ShowAllActiveEvents window = ShowAllActiveEvents.GetShowAllActiveEventsObject(form.eventsSheduler.listShedulerTable, form);
+                    window.Show();
+                    DateTime reminder = form.eventsSheduler.listShedulerTable.Single(r => r.Type == 'r').DateTimeReminder;
+                    Ui.Answering(() => window.OpenNoteInBigForm(id, reminder, 'r'));
+                    window.Dispose();
+                    form.eventsSheduler.Revise();
+                    Assert.Empty(form.eventsSheduler.listShedulerTable);
+                }
+                Assert.Equal(when.Date.AddDays(1), ShedulerTable.GetDue(when.AddDays(2), file.Connection).Single(r => r.Type == 'e').DateTimeReminder.Date);
+            }
+        }
+
+        [Fact]
         public void EachRecurringModeAndABirthdayComeWhenTheirSettingsSay()
         {
             DateTime after = new DateTime(2026, 12, 13, 12, 0, 0);
@@ -121,6 +146,8 @@ namespace ProductNote.Tests
             using (TimerForm timer = new TimerForm(display))
             {
                 timer.Show();
+                timer.Start(new TimeSpan(25, 0, 30));
+                Assert.StartsWith("25:00:", display.Text);
                 timer.Start(TimeSpan.FromSeconds(2));
                 Assert.StartsWith("00:00:0", display.Text);
                 List<string> seen = Ui.Answering(() => Ui.Pump(() => !timer.Running), DialogResult.OK);
