@@ -68,9 +68,7 @@ namespace ProductNote
             GridBlogNew.ShowMode mode;
             CurrentGridShowMode = Enum.TryParse(Settings.GridBlogViewMode, true, out mode) ? mode : GridBlogNew.ShowMode.Big;
             NoteFunctions.TagsAreaView style;
-            CurrentTreeStyle = Enum.TryParse(Settings.CurrentTreeStyle, true, out style) ? style : NoteFunctions.TagsAreaView.TagsOnly;
-            BigTree.Visible = CurrentTreeStyle != NoteFunctions.TagsAreaView.TagsGrid;
-            gvTags.Visible = !BigTree.Visible;
+            ShowTreeStyle(Enum.TryParse(Settings.CurrentTreeStyle, true, out style) ? style : NoteFunctions.TagsAreaView.TagsOnly);
             Tags.Sort treeSort;
             sort = Enum.TryParse(Settings.TreeSortingAscDesc, true, out treeSort) ? treeSort : Tags.Sort.DESC;
             Tags.SortName treeSortName;

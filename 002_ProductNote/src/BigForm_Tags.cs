@@ -150,14 +150,22 @@ namespace ProductNote
 
         private void SetTreeStyle(NoteFunctions.TagsAreaView style)
         {
-            CurrentTreeStyle = style;
             Settings.CurrentTreeStyle = style.ToString();
+            ShowTreeStyle(style);
+            NoteFunctionsCreateTree();
+        }
+
+        /// <summary>
+        /// The tags panel in the style, its item ticked in the View menu.
+        /// </summary>
+        private void ShowTreeStyle(NoteFunctions.TagsAreaView style)
+        {
+            CurrentTreeStyle = style;
             tsmiTreeView.Checked = style == NoteFunctions.TagsAreaView.TreeView;
             tsmiTagsOnly.Checked = style == NoteFunctions.TagsAreaView.TagsOnly;
             tsmiTagsGrid.Checked = style == NoteFunctions.TagsAreaView.TagsGrid;
             gvTags.Visible = style == NoteFunctions.TagsAreaView.TagsGrid;
             BigTree.Visible = !gvTags.Visible;
-            NoteFunctionsCreateTree();
         }
 
         private void tagsOnlyToolStripMenuItem_Click(object sender, EventArgs e)

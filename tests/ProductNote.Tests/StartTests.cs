@@ -13,6 +13,8 @@ namespace ProductNote.Tests
         internal static BigForm Start()
         {
             BigForm form = new BigForm();
+            // Exit stops the scheduler as the window closes; a test disposes the window instead.
+            form.Disposed += delegate { form.eventsSheduler.Stop(); };
             form.Show();
             Application.DoEvents();
             return form;
@@ -52,8 +54,11 @@ namespace ProductNote.Tests
                 Settings.CountItemsOnPage = 2;
                 Settings.GridBlogViewMode = "Small";
                 Settings.PanelLeftConteiner_Collaps = true;
+                Settings.CurrentTreeStyle = "TreeView";
                 using (BigForm form = Start())
                 {
+                    Assert.True(Ui.MenuItem(form, "tsmiTreeView").Checked);
+                    Assert.False(Ui.MenuItem(form, "tsmiTagsOnly").Checked);
                     Assert.Equal(GridBlogNew.ShowMode.Small, form.CurrentGridShowMode);
                     Assert.False(form.Controls.Find("panelLeftConteiner", true)[0].Visible);
                     Assert.Equal(2, form.gridBlogNew.gridBlogItems.Count);

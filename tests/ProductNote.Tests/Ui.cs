@@ -14,9 +14,14 @@ namespace ProductNote.Tests
     {
         public static void Click(Form form, string itemName)
         {
+            MenuItem(form, itemName).PerformClick();
+        }
+
+        public static ToolStripMenuItem MenuItem(Form form, string itemName)
+        {
             ToolStripItem item = Item(Find<ToolStrip>(form, "msTopMenu").Items, itemName);
             if (item == null) throw new ArgumentException(itemName);
-            item.PerformClick();
+            return (ToolStripMenuItem)item;
         }
 
         private static ToolStripItem Item(ToolStripItemCollection items, string name)
