@@ -287,6 +287,7 @@ namespace ProductNote
         {
             foreach (DataGridViewRow row in View.Rows)
                 if (noteId.Equals(row.Tag)) row.DefaultCellStyle.BackColor = selected ? Settings.ColorSelectedTitleGridBlogItem : Color.Empty;
+            View.Invalidate();
         }
 
         public void SetEventMarkFromGridItem(bool hasEvent, int noteId)
