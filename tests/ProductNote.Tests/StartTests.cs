@@ -54,10 +54,10 @@ namespace ProductNote.Tests
                 Settings.CountItemsOnPage = 2;
                 Settings.GridBlogViewMode = "Small";
                 Settings.PanelLeftConteiner_Collaps = true;
-                Settings.CurrentTreeStyle = "TreeView";
+                Settings.CurrentTreeStyle = "TagsGrid";
                 using (BigForm form = Start())
                 {
-                    Assert.True(Ui.MenuItem(form, "tsmiTreeView").Checked);
+                    Assert.True(Ui.MenuItem(form, "tsmiTagsGrid").Checked);
                     Assert.False(Ui.MenuItem(form, "tsmiTagsOnly").Checked);
                     Assert.Equal(GridBlogNew.ShowMode.Small, form.CurrentGridShowMode);
                     Assert.False(form.Controls.Find("panelLeftConteiner", true)[0].Visible);
