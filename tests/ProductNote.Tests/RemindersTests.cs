@@ -50,14 +50,14 @@ namespace ProductNote.Tests
                 int eventOnly = Note.Insert("event only", "", DateTime.Now, DateTime.Now, null, false, file.Connection);
                 int withNote = Note.Insert("with note", "", DateTime.Now, DateTime.Now, null, false, file.Connection);
                 int kept = Note.Insert("kept", "", DateTime.Now, DateTime.Now, null, false, file.Connection);
-                DateTime when = DateTime.Now.AddSeconds(1);
+                DateTime when = DateTime.Now.AddSeconds(3);
                 Event.Insert(OneTime(eventOnly, when, true, true), true, file.Connection);
                 Event.Insert(OneTime(withNote, when, true, false), true, file.Connection);
                 Event.Insert(OneTime(kept, when, false, false), true, file.Connection);
                 using (BigForm form = StartTests.Start())
                 {
                     Assert.Empty(form.eventsSheduler.listShedulerTable);
-                    System.Threading.Thread.Sleep(1200);
+                    while (DateTime.Now <= when) System.Threading.Thread.Sleep(50);
                     form.eventsSheduler.Revise();
                     Assert.Equal(new[] { eventOnly, withNote, kept }, form.eventsSheduler.listShedulerTable.Select(r => r.IdEvent).OrderBy(i => i));
                     Assert.Equal(3, form.eventsSheduler.popUpEventFormManageList.Count);
