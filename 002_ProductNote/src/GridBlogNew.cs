@@ -276,7 +276,7 @@ namespace ProductNote
                 View.Rows[row].Tag = note.Id;
                 char type;
                 if (events.TryGetValue(note.Id, out type)) SetMark(View.Rows[row], type);
-                MarkSelected(note.Id, selected.Contains(note.Id));
+                if (selected.Contains(note.Id)) View.Rows[row].DefaultCellStyle.BackColor = Settings.ColorSelectedTitleGridBlogItem;
             }
         }
 
