@@ -434,15 +434,15 @@ namespace ProductNote
                     }
 
                     // Тут нужно для окон похожих напоминаний
-                    if (popUpEventForm.ShedulerTableObject.IdEvent == idNote && popUpEventForm.ShedulerTableObject.Type == 'r')
+                    // (and for the note's event pop-up, which goes with them)
+                    if (popUpEventForm.ShedulerTableObject.IdEvent == idNote)
                     {
                         popUpEventFormObjReminderList.Add(popUpEventForm);
                     }
                 }
 
                 // Only when the clicked pop-up is found: its close timer starts, its entry and
-                // event are taken, and it and every reminder pop-up of the same note leave the
-                // managed list.
+                // event are taken, and it and every pop-up of the same note leave the managed list.
                 if (popUpEventFormObj != null)
                 {
                     // A disposed pop-up's timer is left alone, but the pop-up is still removed
@@ -466,13 +466,14 @@ namespace ProductNote
                 }
             }
 
-            // No pop-up matched, so the event is read from the database. An event entry for the
-            // note wins over the clicked type and turns eventOrReminder into 'e'.
-            if (popUpEventFormObj == null)
+            // No pop-up matched, or a reminder's did, so the event is read from the database. An
+            // event entry for the note wins over the clicked type and turns eventOrReminder into 'e'.
+            // The list is the scheduler's, so it also holds an event due since this window opened.
+            if (popUpEventFormObj == null || shedulerTableObj.Type == 'r')
             {
                 eventObj = Event.GetByIdNote(idNote, BigForm.Connection);
 
-                foreach (ShedulerTable shedulerTable in listShedulerTableEvents)
+                foreach (ShedulerTable shedulerTable in listShedulerTable)
                 {
                     if (shedulerTable.IdEvent == idNote && shedulerTable.Type == 'e')
                     {

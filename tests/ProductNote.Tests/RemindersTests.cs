@@ -51,20 +51,22 @@ namespace ProductNote.Tests
                 int withNote = Note.Insert("with note", "", DateTime.Now, DateTime.Now, null, false, file.Connection);
                 int kept = Note.Insert("kept", "", DateTime.Now, DateTime.Now, null, false, file.Connection);
                 DateTime when = DateTime.Now.AddSeconds(3);
-                Event.Insert(OneTime(eventOnly, when, true, true), true, file.Connection);
+                Event.Insert(new Event(eventOnly, when, DateTime.Now, true, true, true, 0, 0, 0, 0, true, 1, false, -1, 'e'), true, file.Connection);
                 Event.Insert(OneTime(withNote, when, true, false), true, file.Connection);
                 Event.Insert(OneTime(kept, when, false, false), true, file.Connection);
                 using (BigForm form = StartTests.Start())
                 {
-                    Assert.Empty(form.eventsSheduler.listShedulerTable);
+                    Assert.Equal("r", string.Concat(form.eventsSheduler.listShedulerTable.Select(r => r.Type)));
                     while (DateTime.Now <= when) System.Threading.Thread.Sleep(50);
                     form.eventsSheduler.Revise();
-                    Assert.Equal(new[] { eventOnly, withNote, kept }, form.eventsSheduler.listShedulerTable.Select(r => r.IdEvent).OrderBy(i => i));
-                    Assert.Equal(3, form.eventsSheduler.popUpEventFormManageList.Count);
+                    Assert.Equal(new[] { eventOnly, eventOnly, withNote, kept }, form.eventsSheduler.listShedulerTable.Select(r => r.IdEvent).OrderBy(i => i));
+                    Assert.Equal(4, form.eventsSheduler.popUpEventFormManageList.Count);
+                    DateTime reminder = form.eventsSheduler.listShedulerTable.Single(r => r.Type == 'r').DateTimeReminder;
 
                     ShowAllActiveEvents window = ShowAllActiveEvents.GetShowAllActiveEventsObject(form.eventsSheduler.listShedulerTable, form);
                     window.Show();
-                    Ui.Answering(() => window.OpenNoteInBigForm(eventOnly, when, 'e'), DialogResult.OK);
+                    Ui.Answering(() => window.OpenNoteInBigForm(eventOnly, reminder, 'r'), DialogResult.OK);
+                    Assert.DoesNotContain(eventOnly, form.eventsSheduler.popUpEventFormManageList.Select(p => p.ShedulerTableObject.IdEvent));
                     Ui.Answering(() => window.OpenNoteInBigForm(withNote, when, 'e'), DialogResult.OK);
                     Ui.Answering(() => window.OpenNoteInBigForm(kept, when, 'e'));
                     window.Dispose();
