@@ -378,7 +378,9 @@ namespace ProductNote
                         Dictionary.GetPhraseByKey("File with this name already exists!"),
                         Dictionary.GetPhraseByKey("Error"),
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    // Creating over an existing file is refused, not overwritten.
+                    // Creating over an existing file is refused, not overwritten; the open file's
+                    // scheduler goes on.
+                    eventsSheduler.Start();
                     return;
                 }
 

@@ -25,6 +25,8 @@ namespace ProductNote
         {
             timer.Interval = 200;
             timer.Elapsed += new ElapsedEventHandler(timer_Elapsed);
+            // Elapsed is raised on the window's thread, which alone may change the window.
+            timer.SynchronizingObject = bigForm;
             // From here on, other copies are checked for every 200 ms.
             timer.Enabled = true;
             this.bigForm = bigForm;

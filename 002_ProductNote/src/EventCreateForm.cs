@@ -126,8 +126,13 @@ namespace ProductNote
                 btDeleteEvent.Enabled = true;
 
                 // Only a one-time event has a real date. For recurring events the calendar keeps
-                // its default selection.
-                if(eventObj.UseOnce)CalendarEvent.SetDate(eventObj.SelectDateTime);
+                // its default selection. The label is set here too, since a date that is already
+                // selected (today) raises no DateChanged.
+                if (eventObj.UseOnce)
+                {
+                    CalendarEvent.SetDate(eventObj.SelectDateTime);
+                    lbDate.Text = eventObj.SelectDateTime.ToShortDateString();
+                }
                 nudHour.Value = Convert.ToDecimal(eventObj.SelectDateTime.Hour);
                 nudMin.Value = Convert.ToDecimal(eventObj.SelectDateTime.Minute);
 
@@ -1332,6 +1337,8 @@ namespace ProductNote
             0,
             0,
             0});
+            // A change of month caps the day too: February turns 30 or 31 into 29.
+            this.nudMonth.ValueChanged += new System.EventHandler(this.nudDayOfMonth_ValueChanged);
             // 
             // EventCreateForm
             // 

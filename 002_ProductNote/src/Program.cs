@@ -22,7 +22,7 @@ namespace ProductNote
             {
                 // The mutex name is shared by every process; any instance that gets no ownership
                 // within five seconds treats another instance as running.
-                mutex = new Mutex(true, "PortableTagNotes");
+                mutex = new Mutex(false, "PortableTagNotes");
                 ownsMutex = mutex.WaitOne(5000, false);
                 if (ownsMutex)
                 {
@@ -49,9 +49,9 @@ namespace ProductNote
                     if (z > 0)
                     {
                         // The argument goes to the running instance's window, and this process
-                        // exits without opening a form. If no process has this name, indexing
-                        // throws and the catch below reports it.
-                        Process proc = Process.GetProcessesByName("Portable tag notes")[0];
+                        // exits without opening a form. If no other process has this name, proc
+                        // is null and the catch below reports it.
+                        Process proc = Array.Find(Process.GetProcessesByName("Portable tag notes"), p => p.Id != Process.GetCurrentProcess().Id);
                         Win32ApiClass.ShowWindow(proc.MainWindowHandle, Win32ApiClass.SW_SHOWNORMAL);
                         Win32ApiClass.SetForegroundWindow(proc.MainWindowHandle);
                         Win32ApiClass.CopyData(proc.MainWindowHandle, args[z - 1]);
@@ -63,7 +63,7 @@ namespace ProductNote
                     switch (dr)
                     {
                         case DialogResult.No:
-                            Process proc = Process.GetProcessesByName("Portable tag notes")[0];
+                            Process proc = Array.Find(Process.GetProcessesByName("Portable tag notes"), p => p.Id != Process.GetCurrentProcess().Id);
                             Win32ApiClass.ShowWindow(proc.MainWindowHandle, Win32ApiClass.SW_SHOWNORMAL);
                             Win32ApiClass.SetForegroundWindow(proc.MainWindowHandle);
                             break;

@@ -774,8 +774,9 @@ namespace ProductNote
                         tags += noteTags[j].Text + ",";
                     }
 
-                    // Drops the trailing comma, e.g. "work,home," becomes "work,home".
-                    streamWriter.WriteLine(tags.Substring(0, tags.Length - 1)); 
+                    // Drops the trailing comma, e.g. "work,home," becomes "work,home"; a note
+                    // without tags gives an empty line.
+                    streamWriter.WriteLine(tags.Length > 0 ? tags.Substring(0, tags.Length - 1) : tags); 
                     streamWriter.WriteLine();
                     streamWriter.WriteLine(Dictionary.GetPhraseByKey("Note:"));
 
@@ -805,11 +806,11 @@ namespace ProductNote
             }
             finally
             {
-                // The writer is closed even when a note fails partway, so the file handle is
-                // released.
+                // The writer and the text box are closed even when a note fails partway, so their
+                // handles are released.
                 streamWriter.Close();
+                rtbRtfToText.Dispose();
             }
-            rtbRtfToText.Dispose();
 
             MessageBox.Show(Dictionary.GetPhraseByKey("Export completed!"), Dictionary.GetPhraseByKey("Information"),
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -848,10 +849,14 @@ namespace ProductNote
                     ShedulerTable.InsertDataFromEvent(evnt, null, connForNewDB);
                     if (evnt.EventType == 'b')
                     {
-                        // The birthday is looked up by the source note id.
+                        // The birthday is looked up by the source note id and, like the event,
+                        // re-pointed at the new note.
                         Birthday birthday = Birthday.GetById(note.Id, Connection);
                         if (birthday != null)
+                        {
+                            birthday.IdEvent = noteId;
                             Birthday.Insert(birthday, connForNewDB);
+                        }
                     }
                 }
 
@@ -1218,17 +1223,27 @@ namespace ProductNote
             // by any route.
             if (infForm != null && !infForm.IsDisposed)
                 infForm.Show();
+            // The extra lock on the other file goes with the dialog, merged from or not.
+            if (ModeState == Mode.Merge) Business_Logic.LockDBFile.AdditionalUnLock();
         }
 
         private void toolStripMenuItem2_Click(object sender, EventArgs e)
         {
-            gridBlogNew.FillGridSelectedNotesAll(sortGridBlog, sortNameGridBlog, CurrentGridShowMode, selectedNotes, true, currentConnection);
+            // Merge shows every note of the other file, the other modes the selected ones.
+            if (ModeState == Mode.Merge)
+                gridBlogNew.FillGridAll(sortGridBlog, sortNameGridBlog, CurrentGridShowMode, selectedNotes, true, true, false, currentConnection);
+            else
+                gridBlogNew.FillGridSelectedNotesAll(sortGridBlog, sortNameGridBlog, CurrentGridShowMode, selectedNotes, true, currentConnection);
             ShowActiveGBIN();      
         }
 
         private void GridPanel_DoubleClick(object sender, EventArgs e)
         {
-            gridBlogNew.FillGridSelectedNotesAll(sortGridBlog, sortNameGridBlog, CurrentGridShowMode, selectedNotes, true, currentConnection);
+            // Merge shows every note of the other file, the other modes the selected ones.
+            if (ModeState == Mode.Merge)
+                gridBlogNew.FillGridAll(sortGridBlog, sortNameGridBlog, CurrentGridShowMode, selectedNotes, true, true, false, currentConnection);
+            else
+                gridBlogNew.FillGridSelectedNotesAll(sortGridBlog, sortNameGridBlog, CurrentGridShowMode, selectedNotes, true, currentConnection);
             ShowActiveGBIN();  
         }
 

@@ -1758,7 +1758,11 @@ namespace ProductNote
             // BigForm.Password holds after the worker has finished.
             LockDBFile.Lock(BigForm.FileDBPath, BigForm.Password);
             informationForm.CloseForm();
-            MessageBox.Show(e.Result.ToString(), e.Result.ToString(),
+            // A failed change leaves the old password in force and says why.
+            if (e.Error != null)
+                MessageBox.Show(e.Error.Message, Dictionary.GetPhraseByKey("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            else
+                MessageBox.Show(e.Result.ToString(), e.Result.ToString(),
                                 MessageBoxButtons.OK, MessageBoxIcon.Information);
             //очистка полей
             if (BigForm.Password == "PortableV1")
@@ -2186,7 +2190,8 @@ namespace ProductNote
                 Dictionary<string, Dictionary> currentDictionary = Dictionary.GetAllTextsOnForms(selectedLanguage.Alias, BigForm.Connection);
                 foreach (Dictionary d in dictionaryList)
                 {
-                    d.IdLanguage = selectedLanguage.Id;
+                    // The texts belong to the installed language, whose id is this file's own.
+                    d.IdLanguage = Language.Languages[selectedLanguage.Alias].Id;
                     // Texts are matched by IdText. Changed texts are updated, missing ones are
                     // inserted, and texts that are not in the download are kept.
                     if (currentDictionary.ContainsKey(d.IdText))

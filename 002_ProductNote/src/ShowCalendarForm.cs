@@ -107,9 +107,9 @@ namespace ProductNote
             foreach (Birthday bd in birthDayList)
             {
                 // Birthdays are bolded in the current year, using only the month and day of the
-                // stored date.
+                // stored date; 29 February falls on the 28th in a common year.
                 if (!dateTimeList.Contains(bd.Date))
-                    dateTimeList.Add(new DateTime(DateTime.Now.Year, bd.Date.Month, bd.Date.Day));
+                    dateTimeList.Add(new DateTime(DateTime.Now.Year, bd.Date.Month, Math.Min(bd.Date.Day, DateTime.DaysInMonth(DateTime.Now.Year, bd.Date.Month))));
             }
 
             this.BirthdaysCalendar.BoldedDates = dateTimeList.ToArray();
@@ -178,9 +178,9 @@ namespace ProductNote
             {
                 Note note = Note.GetNote(ev.IdNote, BigForm.Connection);
 
-                // A missing note ends the list at this point. Events after it are not shown.
+                // An event whose note is missing is passed over; the events after it are shown.
                 if (note == null)
-                    return;
+                    continue;
 
                 ShowResults(note, ev.SelectDateTime, i, pnEventsList);
 
@@ -342,7 +342,7 @@ namespace ProductNote
             foreach (Birthday bd in birthDays)
             {
                 if (!dateTimeList.Contains(bd.Date))
-                    dateTimeList.Add(new DateTime(DateTime.Now.Year, bd.Date.Month, bd.Date.Day));
+                    dateTimeList.Add(new DateTime(DateTime.Now.Year, bd.Date.Month, Math.Min(bd.Date.Day, DateTime.DaysInMonth(DateTime.Now.Year, bd.Date.Month))));
             }
 
             this.BirthdaysCalendar.BoldedDates = dateTimeList.ToArray();
@@ -377,7 +377,7 @@ namespace ProductNote
                 Note note = Note.GetNote(bd.IdEvent, BigForm.Connection);
 
                 if (note == null)
-                    return;
+                    continue;
 
                 ShowResults(note, bd.Date, i, this.pnBirthdays);
 

@@ -414,13 +414,13 @@ namespace ProductNote
 
             List<Note> retNote = Note.GetNotesForTag(tag.Id, null, BigForm.Connection);
             // Builds a comma list of note ids, e.g. notes 3 and 7 give "3,7," and the trailing
-            // comma is cut below.
+            // comma is cut below; a tag without notes gives an empty list.
             string ids = "";
             foreach (var n in retNote)
             {
                 ids += n.Id + ",";
             }
-            ids = ids.Substring(0, ids.Length - 1);
+            if (ids.Length > 0) ids = ids.Substring(0, ids.Length - 1);
 
             List<KeyValuePair<int, string>> retList = Note.GetNotesIdAndFileNameWithFiles(ids, BigForm.Connection);
 
@@ -582,8 +582,9 @@ namespace ProductNote
 
         private void TagManageForm_KeyDown(object sender, KeyEventArgs e)
         {
+            // Escape closes as the Close button does, with OK after a change.
             if (e.KeyData == Keys.Escape)
-                Close();
+                btClose_Click(sender, e);
         }
     }
 }

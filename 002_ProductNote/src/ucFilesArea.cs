@@ -145,6 +145,7 @@ namespace ProductNote
 
             // Every panel is rebuilt rather than shifted, so positions are recomputed from
             // CurrentCountFiles for the files that remain.
+            DisposeFileTiles();
             panelMain.Controls.Clear();
             CurrentCountFiles = 0;
 
@@ -225,8 +226,23 @@ namespace ProductNote
             }
         }
 
+        /// <summary>
+        /// Disposes the file tiles as they leave the strip, with the font that InsertFile gave the
+        /// name label, the tile's second control.
+        /// </summary>
+        private void DisposeFileTiles()
+        {
+            foreach (Control tile in new ArrayList(panelMain.Controls))
+            {
+                Font nameFont = tile.Controls[1].Font;
+                tile.Dispose();
+                nameFont.Dispose();
+            }
+        }
+
         public void ClearAllFiles()
         {
+            DisposeFileTiles();
             panelMain.Controls.Clear();
             alFiles.Clear();
             CurrentCountFiles = 0;

@@ -101,9 +101,10 @@ namespace ProductNote.Tests
             using (DataFile file = new DataFile())
             {
                 int[] ids = Seed(file);
+                int untagged = Note.Insert("untagged", "", DateTime.Now, DateTime.Now, null, false, file.Connection);
                 string target = Path.Combine(file.Folder, "export.txt");
                 using (BigForm form = StartTests.Start())
-                using (SelectedNotes dialog = new SelectedNotes(new List<int> { ids[0], ids[2] }, SelectedNotes.Mode.ExportToTxt, form))
+                using (SelectedNotes dialog = new SelectedNotes(new List<int> { ids[0], ids[2], untagged }, SelectedNotes.Mode.ExportToTxt, form))
                 {
                     dialog.Show();
                     SetDialogFile(dialog, "saveFileDialog1", target);
@@ -114,6 +115,7 @@ namespace ProductNote.Tests
                 Assert.Contains("text 2", text);
                 Assert.Contains("Tags: t", text);
                 Assert.DoesNotContain("note 1", text);
+                Assert.Contains("untagged", text);
             }
         }
 
@@ -123,6 +125,9 @@ namespace ProductNote.Tests
             using (DataFile file = new DataFile())
             {
                 int[] ids = Seed(file);
+                Event.Delete(ids[1], file.Connection);
+                Event.Insert(new Event(ids[1], new DateTime(1900, 1, 1, 8, 0, 0), DateTime.Now, false, false, false, 3, 0, 3, 5, false, -1, false, -1, 'b'), true, file.Connection);
+                Birthday.Insert(new Birthday(ids[1], "Ann", "Lee", "", new DateTime(1990, 5, 3)), file.Connection);
                 string target = Path.Combine(file.Folder, "export.ptn");
                 using (BigForm form = StartTests.Start())
                 using (SelectedNotes dialog = new SelectedNotes(new List<int> { ids[1] }, SelectedNotes.Mode.ExportToDB, form))
@@ -145,6 +150,7 @@ namespace ProductNote.Tests
                 Assert.Equal("note 1", note.Title);
                 Assert.Equal("#00FF00", Assert.Single(Tags.GetTagsByNoteId(note.Id, exported)).MarkColor);
                 Assert.NotNull(Event.GetByIdNote(note.Id, exported));
+                Assert.Equal("Ann", Birthday.GetById(note.Id, exported).FirstName);
                 Assert.Equal("f.txt", ((NoteFile)Assert.Single(note.Files.Cast<NoteFile>())).FileName);
             }
         }
@@ -202,6 +208,13 @@ namespace ProductNote.Tests
                         SetDialogFile(dialog, "saveFileDialog1", target);
                         Assert.Equal("Error", Ui.Answering(() => Ui.Find<Button>(dialog, "btExport").PerformClick(), DialogResult.OK, DialogResult.Yes, DialogResult.OK).Last());
                     }
+
+                    // A new data file is refused too; the open file, and its scheduler, go on.
+                    File.Copy(target, target + ".ptn");
+                    SetDialogFile(form, "saveFileDialog1", target + ".ptn");
+                    Assert.Equal("Error", Ui.Answering(() => Ui.Click(form, "newDataFileToolStripMenuItem"), DialogResult.OK, DialogResult.Yes, DialogResult.OK).Last());
+                    Assert.Equal(file.Path_, BigForm.FileDBPath);
+                    Assert.True(((Timer)typeof(EventsSheduler).GetField("timer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form.eventsSheduler)).Enabled);
                 }
                 Assert.Equal("kept", File.ReadAllText(target));
             }

@@ -74,8 +74,14 @@ namespace ProductNote.Tests
                 string path = Path.Combine(file.Folder, "list.txt");
                 File.WriteAllText(path, "eggs");
                 Type(form, "With a file", "files", "");
-                form.AttachFiles(new[] { path });
+                form.AttachFiles(new[] { path, path });
+                Panel strip = Ui.Find<Panel>(form.FilesArea, "panelMain");
+                Control[] tiles = strip.Controls.Cast<Control>().ToArray();
+                // A file taken off the strip takes its tile along; the others are drawn anew.
+                form.FilesArea.DeleteFile(form.FilesArea.FileSelectedId = (int)((object[])form.FilesArea.alFiles[1])[2]);
+                Assert.True(tiles.All(t => t.IsDisposed));
                 Assert.Single(form.FilesArea.alFiles.Cast<object>());
+                Note.DeleteFile(form.FilesArea.FileSelectedId, file.Connection);
                 Save(form);
 
                 Note note = Note.GetNote(Assert.Single(Note.GetAllId(file.Connection)), file.Connection);

@@ -29,6 +29,14 @@ namespace ProductNote.Tests
                 using (EventCreateForm dialog = new EventCreateForm(id, null, false, form))
                 {
                     dialog.Show();
+                    // A yearly event's day is capped when February is chosen after the 31st.
+                    Ui.Find<RadioButton>(dialog, "rbEvery").Checked = true;
+                    Ui.Find<ComboBox>(dialog, "cbMode").SelectedIndex = 3;
+                    NumericUpDown day = Ui.Find<NumericUpDown>(dialog, "nudDayOfMonth");
+                    day.Value = 31;
+                    Ui.Find<NumericUpDown>(dialog, "nudMonth").Value = 2;
+                    Assert.Equal(29, day.Value);
+                    Ui.Find<RadioButton>(dialog, "rbSingl").Checked = true;
                     Ui.Find<MonthCalendar>(dialog, "CalendarEvent").SetDate(DateTime.Today.AddDays(1));
                     Ui.Find<NumericUpDown>(dialog, "nudHour").Value = 9;
                     Ui.Find<NumericUpDown>(dialog, "nudMin").Value = 0;
@@ -130,12 +138,17 @@ namespace ProductNote.Tests
                 Event.Insert(OneTime(id, day, false, false), true, file.Connection);
                 int person = Note.Insert("Ann", "", DateTime.Now, DateTime.Now, null, false, file.Connection);
                 Birthday.Insert(new Birthday(person, "Ann", "Lee", "", new DateTime(1990, DateTime.Today.Month, 3)), file.Connection);
+                int leap = Note.Insert("Bob", "", DateTime.Now, DateTime.Now, null, false, file.Connection);
+                Birthday.Insert(new Birthday(leap, "Bob", "Day", "", new DateTime(1992, 2, 29)), file.Connection);
                 using (BigForm form = StartTests.Start())
                 {
                     ShowCalendarForm calendar = ShowCalendarForm.GetShowCalendarFormObject(form);
                     calendar.Show();
                     Assert.Contains(day.Date, Ui.Find<MonthCalendar>(calendar, "EventsCalendar").BoldedDates.Select(d => d.Date));
                     Assert.Contains(new DateTime(DateTime.Today.Year, DateTime.Today.Month, 3), Ui.Find<MonthCalendar>(calendar, "BirthdaysCalendar").BoldedDates);
+                    // 29 February is marked on the last day of this year's February.
+                    Ui.Find<MonthCalendar>(calendar, "BirthdaysCalendar").SetDate(new DateTime(DateTime.Today.Year, 2, 10));
+                    Assert.Contains(new DateTime(DateTime.Today.Year, 2, DateTime.DaysInMonth(DateTime.Today.Year, 2)), Ui.Find<MonthCalendar>(calendar, "BirthdaysCalendar").BoldedDates);
                     calendar.Dispose();
                 }
             }

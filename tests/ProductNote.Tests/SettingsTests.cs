@@ -53,18 +53,25 @@ namespace ProductNote.Tests
                 MethodInfo downloadNames = typeof(SetSettingsForm).GetMethod("llDownloadNames_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance);
                 Assert.Equal(new[] { "Attention" }, Ui.Answering(() => downloadNames.Invoke(settings, new object[] { null, null })));
 
+                // Another language first, so that this file's id of the language is not the site's.
+                Language.Insert("Français", "FR", BigForm.Connection);
+                Language.ReloadLanguages();
                 Process server = ServeSite();
                 try
                 {
                     downloadNames.Invoke(settings, new object[] { null, null });
                     Assert.Equal(new object[] { "Deutsch" }, Ui.Find<ListBox>(settings, "lbDownloadLanguages").Items.Cast<object>());
                     Ui.Answering(() => Ui.Find<Button>(settings, "btDownload").PerformClick(), DialogResult.OK);
+                    // An update brings back a text that is missing, under the installed language.
+                    file.Scalar("DELETE FROM Dictionary WHERE IdText=@p0 AND IdLanguage=@p1", "File", Language.Languages["DE"].Id);
+                    Ui.Answering(() => Ui.Find<Button>(settings, "btDownload").PerformClick(), DialogResult.Yes, DialogResult.OK);
                 }
                 finally
                 {
                     server.Kill();
                 }
                 Assert.Equal("Deutsch", Language.Languages["DE"].Name);
+                Assert.Equal("Datei", Dictionary.GetAllTextsOnForms("DE", BigForm.Connection)["File"].Text);
                 Ui.Find<ListBox>(settings, "lbLanguage").SelectedItem = "Deutsch";
                 Ui.Find<Button>(settings, "btApply").PerformClick();
                 settings.Dispose();
@@ -151,10 +158,20 @@ namespace ProductNote.Tests
                     Ui.Find<Button>(settings, "btApply").PerformClick();
                     Ui.Pump(() => BigForm.Password == DataBaseService.DefaultPassword && !Application.OpenForms.OfType<InformationForm>().Any());
                 }, DialogResult.OK, DialogResult.OK);
-                settings.Dispose();
                 password = DataBaseService.DefaultPassword;
                 DataBaseService.TestStateDatabase(ref failed, file.Path_, ref password, false, false);
                 Assert.False(failed);
+
+                // A change that fails (the file has gone) is told, and the old password stays.
+                File.Move(file.Path_, file.Path_ + ".away");
+                Ui.Find<TextBox>(settings, "tbNewPass").Text = Ui.Find<TextBox>(settings, "tbConfirm").Text = "three";
+                Assert.Equal("Error", Ui.Answering(() =>
+                {
+                    Ui.Find<Button>(settings, "btApply").PerformClick();
+                    Ui.Pump(() => Ui.Find<TextBox>(settings, "tbNewPass").Text == "");
+                }, DialogResult.OK).Last());
+                Assert.Equal(DataBaseService.DefaultPassword, BigForm.Password);
+                settings.Dispose();
             }
         }
 

@@ -116,6 +116,9 @@ namespace ProductNote.Tests
                     Assert.Equal(3, Tags.GetCountNotesForTagId(Tags.GetByTagName("c", file.Connection).Id, file.Connection));
                     Ui.Find<TextBox>(form, "tbNewName").Text = "d";
                     Ui.Answering(() => Ui.Find<Button>(form, "btApply").PerformClick(), DialogResult.OK);
+                    // Escape closes the dialog as its Close button does, telling the window to redraw.
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new KeyEventArgs(Keys.Escape) });
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
                 }
                 Assert.Null(Tags.GetByTagName("c", file.Connection));
                 Assert.Equal(3, Tags.GetCountNotesForTagId(Tags.GetByTagName("d", file.Connection).Id, file.Connection));
@@ -141,8 +144,16 @@ namespace ProductNote.Tests
                     form.Show();
                     Ui.Answering(() => Ui.Find<Button>(form, "btDeleteAll").PerformClick(), DialogResult.OK, DialogResult.OK);
                 }
-                Assert.Single(Note.GetAllId(file.Connection));
+                int left = Assert.Single(Note.GetAllId(file.Connection));
                 Assert.Equal(new[] { "a" }, Tags.GetAll(file.Connection).Select(t => t.Text));
+
+                // A tag that no note carries any more still opens, with nothing counted.
+                Tags.DeleteRelationsBetweenNoteAndTag(left, Tags.GetByTagName("a", file.Connection).Id, file.Connection);
+                using (TagManageForm form = new TagManageForm(Tags.GetByTagName("a", file.Connection).Id))
+                {
+                    form.Show();
+                    Assert.Equal("0", Ui.Find<Label>(form, "lbCountFiles").Text);
+                }
             }
         }
     }
