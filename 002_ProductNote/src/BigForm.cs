@@ -920,7 +920,7 @@ namespace ProductNote
         {
             // The resource name is "ProductNote.Help." plus the template formatted with the
             // lower-case current language.
-            Stream resFilestream = Assembly.GetExecutingAssembly().GetManifestResourceStream("ProductNote.Help." + String.Format(Variables.TemplateHelpFile, Settings.CurrentLanguage.ToLower()));  // path to resource File
+            Stream resFilestream = Assembly.GetExecutingAssembly().GetManifestResourceStream("ProductNote.Help." + String.Format(Variables.TemplateHelpFile, language.ToLower()));  // path to resource File
             // If no help resource exists for the language, no file is written.
             if (resFilestream == null) return;
             FileStream FILE = new FileStream(fileName, FileMode.Create, FileAccess.Write);

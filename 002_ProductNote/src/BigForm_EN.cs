@@ -20,9 +20,9 @@ namespace ProductNote
     public partial class BigForm : Form
     {
         [DllImport("USER32.dll")]
-        private static extern long GetSystemMetrics(long nIndex);
-        long SM_CYHSCROLL = 3;
-        long SM_CXVSCROLL = 2;
+        private static extern int GetSystemMetrics(int nIndex);
+        int SM_CYHSCROLL = 3;
+        int SM_CXVSCROLL = 2;
         /// <summary>
         /// Stores the system vertical scrollbar width (SM_CXVSCROLL = 2) and horizontal scrollbar
         /// height (SM_CYHSCROLL = 3), in pixels.

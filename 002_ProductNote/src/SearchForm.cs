@@ -795,6 +795,8 @@ namespace ProductNote
             catch(Exception exc)
             {
                 Loger.WriteLine("SearchFunction point3 ex:" + exc.Message);
+                // A search that failed gives the button back, as one that ended does.
+                if (!(exc is ThreadAbortException) && !IsDisposed) BeginInvoke(new DelegateSetSearchTitleForSearchButton(SetSearchTitleForSearchButton));
             }
         }
         /// <summary>
@@ -929,6 +931,7 @@ namespace ProductNote
                         }
                     }
                 }
+                rtb.Dispose();
             }
             catch(Exception exc)
             {

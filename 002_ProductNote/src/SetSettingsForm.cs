@@ -1443,7 +1443,8 @@ namespace ProductNote
         {
             // Tabs are matched by translated text, not by index. lbTabs must therefore be filled
             // with GetPhraseByKey using exactly these keys, and it must be rebuilt after every
-            // language change.
+            // language change. Clearing the list for that selects nothing.
+            if (((ListBox)sender).SelectedItem == null) return;
             string s = ((ListBox)sender).SelectedItem.ToString();
             if (s == Dictionary.GetPhraseByKey("Language"))
             {
@@ -1483,6 +1484,7 @@ namespace ProductNote
                         if (appPath.ToString() == Application.ExecutablePath)
                             cbStartWithWindows.Checked = true;
                     }
+                    local.Close();
                     showReestr = true;
                 }
             }
@@ -1549,6 +1551,7 @@ namespace ProductNote
 
             //заполнение полей для работы с шрифтом
             System.Drawing.Text.InstalledFontCollection ifc = new System.Drawing.Text.InstalledFontCollection();
+            lbFontFamily.Items.Clear();
             for (int i = 0; i < ifc.Families.Length; i++)
             {
                 lbFontFamily.Items.Add(ifc.Families[i].Name);
@@ -2034,6 +2037,7 @@ namespace ProductNote
                 // The value stores the full path of the running executable. If the portable folder
                 // is moved, the entry keeps pointing to the old path until it is saved again.
                 local.SetValue("PortableNotes", Application.ExecutablePath);
+                local.Close();
             }
             else
             {
@@ -2045,6 +2049,7 @@ namespace ProductNote
                 // DeleteValue throws when the value is missing, so it is called only after
                 // GetValue has found it.
                 if (appPath!=null) local.DeleteValue("PortableNotes");
+                local.Close();
             }
         }
 
@@ -2100,6 +2105,7 @@ namespace ProductNote
             }
             catch (Exception)
             {
+                reader.Close();
                 MessageBox.Show(Dictionary.GetPhraseByKey("The program can not receive data.")+"\n"+
                     Dictionary.GetPhraseByKey("Please check the settings to connect to the internet or try again later."),
                     Dictionary.GetPhraseByKey("Attention"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -2260,6 +2266,7 @@ namespace ProductNote
             }
             catch (Exception)
             {
+                reader.Close();
                 MessageBox.Show(Dictionary.GetPhraseByKey("The program can not receive data.")+"\n"+
                     Dictionary.GetPhraseByKey("Please check the settings to connect to the internet or try again later."),
                     Dictionary.GetPhraseByKey("Attention"), MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -107,14 +107,14 @@ namespace ProductNote.Tests
             using (DataFile file = new DataFile())
             using (BigForm form = StartTests.Start())
             {
-                Microsoft.Win32.RegistryKey run = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run\");
+                Func<object> run = () => Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run\").GetValue("PortableNotes");
                 SetSettingsForm settings = Settings(form, "Start settings");
                 Ui.Find<CheckBox>(settings, "cbStartWithWindows").Checked = true;
                 Ui.Answering(() => Ui.Find<Button>(settings, "btApply").PerformClick(), DialogResult.Yes);
-                Assert.Equal(Application.ExecutablePath, run.GetValue("PortableNotes"));
+                Assert.Equal(Application.ExecutablePath, run());
                 Ui.Find<CheckBox>(settings, "cbStartWithWindows").Checked = false;
                 Ui.Answering(() => Ui.Find<Button>(settings, "btApply").PerformClick(), DialogResult.Yes);
-                Assert.Null(run.GetValue("PortableNotes"));
+                Assert.Null(run());
 
                 Ui.Find<ListBox>(settings, "lbTabs").SelectedItem = "Paging";
                 Ui.Find<NumericUpDown>(settings, "nudCountNotesOnPage").Value = 30;
