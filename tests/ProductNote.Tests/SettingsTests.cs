@@ -170,6 +170,7 @@ namespace ProductNote.Tests
                     Ui.Find<Button>(settings, "btApply").PerformClick();
                     Ui.Pump(() => Ui.Find<TextBox>(settings, "tbNewPass").Text == "");
                 }, DialogResult.OK).Last());
+                Assert.Equal("", Ui.Find<TextBox>(settings, "tbConfirm").Text);
                 Assert.Equal(DataBaseService.DefaultPassword, BigForm.Password);
                 settings.Dispose();
             }
