@@ -77,11 +77,12 @@ namespace ProductNote.Tests
                 form.AttachFiles(new[] { path, path });
                 Panel strip = Ui.Find<Panel>(form.FilesArea, "panelMain");
                 Control[] tiles = strip.Controls.Cast<Control>().ToArray();
-                // A file taken off the strip takes its tile along; the others are drawn anew.
-                form.FilesArea.DeleteFile(form.FilesArea.FileSelectedId = (int)((object[])form.FilesArea.alFiles[1])[2]);
+                // A file taken off the strip (its menu's Delete file) takes its tile along; the
+                // others are drawn anew.
+                form.FilesArea.FileSelectedId = (int)((object[])form.FilesArea.alFiles[1])[2];
+                typeof(ucFilesArea).GetMethod("miDeleteFile_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form.FilesArea, new object[] { null, null });
                 Assert.True(tiles.All(t => t.IsDisposed));
                 Assert.Single(form.FilesArea.alFiles.Cast<object>());
-                Note.DeleteFile(form.FilesArea.FileSelectedId, file.Connection);
                 Save(form);
 
                 Note note = Note.GetNote(Assert.Single(Note.GetAllId(file.Connection)), file.Connection);
