@@ -177,7 +177,7 @@ namespace ProductNote
             this.CollapseAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
             this.markColorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.getСolorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.getColorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator7 = new System.Windows.Forms.ToolStripSeparator();
             this.managTagToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
@@ -887,7 +887,7 @@ namespace ProductNote
             this.tsmiTagsGrid.Name = "tsmiTagsGrid";
             this.tsmiTagsGrid.Size = new System.Drawing.Size(169, 22);
             this.tsmiTagsGrid.Text = "Tags list";
-            this.tsmiTagsGrid.Click += new System.EventHandler(this.tagsGreуdToolStripMenuItem_Click);
+            this.tsmiTagsGrid.Click += new System.EventHandler(this.tagsGridToolStripMenuItem_Click);
             // 
             // tsmiTools
             // 
@@ -1855,7 +1855,7 @@ namespace ProductNote
             this.CollapseAllToolStripMenuItem,
             this.toolStripSeparator6,
             this.markColorToolStripMenuItem,
-            this.getСolorToolStripMenuItem,
+            this.getColorToolStripMenuItem,
             this.toolStripSeparator7,
             this.managTagToolStripMenuItem});
             this.cmsContextTree.Name = "cmsContextTree";
@@ -1949,13 +1949,13 @@ namespace ProductNote
             this.markColorToolStripMenuItem.Text = "Set color for this tag";
             this.markColorToolStripMenuItem.Click += new System.EventHandler(this.markColorToolStripMenuItem_Click);
             // 
-            // getСolorToolStripMenuItem
+            // getColorToolStripMenuItem
             // 
-            this.getСolorToolStripMenuItem.Image = global::ProductNote.Properties.Resources.pipette;
-            this.getСolorToolStripMenuItem.Name = "getСolorToolStripMenuItem";
-            this.getСolorToolStripMenuItem.Size = new System.Drawing.Size(213, 22);
-            this.getСolorToolStripMenuItem.Text = "Get color from this tag";
-            this.getСolorToolStripMenuItem.Click += new System.EventHandler(this.getСolorToolStripMenuItem_Click);
+            this.getColorToolStripMenuItem.Image = global::ProductNote.Properties.Resources.pipette;
+            this.getColorToolStripMenuItem.Name = "getColorToolStripMenuItem";
+            this.getColorToolStripMenuItem.Size = new System.Drawing.Size(213, 22);
+            this.getColorToolStripMenuItem.Text = "Get color from this tag";
+            this.getColorToolStripMenuItem.Click += new System.EventHandler(this.getColorToolStripMenuItem_Click);
             // 
             // toolStripSeparator7
             // 

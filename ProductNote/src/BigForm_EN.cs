@@ -713,7 +713,7 @@ namespace ProductNote
         private ToolStripMenuItem screenToolStripMenuItem;
         private ToolStripMenuItem markColorToolStripMenuItem;
         private ColorDialog colorDialog1;
-        private ToolStripMenuItem getСolorToolStripMenuItem;
+        private ToolStripMenuItem getColorToolStripMenuItem;
         private ToolStripSeparator toolStripSeparator6;
         private ToolStripSeparator toolStripSeparator7;
         private Button btColorSort;

@@ -173,7 +173,7 @@ namespace ProductNote
             SetTreeStyle(NoteFunctions.TagsAreaView.TagsOnly);
         }
 
-        private void tagsGreуdToolStripMenuItem_Click(object sender, EventArgs e)
+        private void tagsGridToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SetTreeStyle(NoteFunctions.TagsAreaView.TagsGrid);
         }
@@ -286,7 +286,7 @@ namespace ProductNote
             NoteFunctionsCreateTree();
         }
 
-        private void getСolorToolStripMenuItem_Click(object sender, EventArgs e)
+        private void getColorToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Tags tag = TreeTag();
             if (tag == null || string.IsNullOrEmpty(tag.MarkColor)) return;
