@@ -22,7 +22,7 @@ namespace ProductNote
             // Later checks override this block: paste ends up depending only on the clipboard, and
             // cut, copy and delete only on the selection. Only select all follows whether the box
             // has any text.
-            if (string.IsNullOrEmpty(((((ContextMenuStrip)(sender)).SourceControl)as RichTextBox).Text))
+            if (string.IsNullOrEmpty((((ContextMenuStrip)sender).SourceControl as RichTextBox).Text))
             {
                 cutTagsToolStripMenuItem.Enabled = false;
                 copyTagsToolStripMenuItem.Enabled = false;
@@ -56,7 +56,7 @@ namespace ProductNote
 
             // Runs after the empty-text check, so a non-empty box with no selection still disables
             // cut, copy and delete.
-            if (!string.IsNullOrEmpty(((((ContextMenuStrip)(sender)).SourceControl) as RichTextBox).SelectedText))
+            if (!string.IsNullOrEmpty((((ContextMenuStrip)sender).SourceControl as RichTextBox).SelectedText))
             {
                 cutTagsToolStripMenuItem.Enabled = true;
                 copyTagsToolStripMenuItem.Enabled = true;
@@ -341,9 +341,9 @@ namespace ProductNote
                     this.btAdvanced.BackgroundImage = Properties.Resources.Advanced;
                     this.CurrentViewMode = "Normal";
                     panelBottomContainer.Controls.Add(panelBottom);
-                    foreach (Control y in mainPanelCenter.Controls)
+                    foreach (Control control in mainPanelCenter.Controls)
                     {
-                        y.Visible = true;
+                        control.Visible = true;
                     }
                 }
                 // Closes every active event popup through the tray menu handler, then hides the
@@ -446,14 +446,14 @@ namespace ProductNote
         // Отслеживает и устанавливает размер панельки по тегам.
         private void panelLeftConteiner_VisibleChanged(object sender, EventArgs e)
         {
-            Panel x = (Panel)sender;
-            if (x.Visible)
+            Panel panel = (Panel)sender;
+            if (panel.Visible)
             {
                 // Keeps at least 220 px of the form beside the tag panel. Width 0 means the form
                 // has no size yet, so no limit is applied.
-                if (x.Width > this.Width - 220 && this.Width != 0)
+                if (panel.Width > this.Width - 220 && this.Width != 0)
                 {
-                    x.Width = this.Width - 220;
+                    panel.Width = this.Width - 220;
                 }
             }
         }
@@ -686,11 +686,10 @@ namespace ProductNote
                 helpPanel.Controls.Find("helpLabel", false)[0].Text = text;
             }
 
-            string line = text;
             // The height is recalculated at 18 px per line, so the 125 used in the flip check is
             // not final. The hint text always starts with a line break, so there are at least 3
             // lines (54 px); one extra break inside the phrase gives 72.
-            int count = line.Split(new string[] { "\r\n" }, StringSplitOptions.None).Length;
+            int count = text.Split(new string[] { "\r\n" }, StringSplitOptions.None).Length;
                         
             helpPanel.Height = count * 18;
 
@@ -804,8 +803,7 @@ namespace ProductNote
             // or the cursor gets within 4 px of its far side.
             if (helpPanel.Visible && helpPanel.Tag != null && helpPanel.Tag.ToString() == senderName)
             {
-                Point location;
-                location = new Point();
+                Point location = new Point();
                 if (helpPanel.Location.X + helpPanel.Width > this.Width)
                 {
                     location.X = this.PointToClient(Cursor.Position).X  - 1 - helpPanel.Width;

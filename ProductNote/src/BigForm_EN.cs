@@ -29,14 +29,8 @@ namespace ProductNote
         /// </summary>
         public void GetWidthScroll()
         {
-            long Height;
-            long Width;
-
-            Width = GetSystemMetrics(SM_CXVSCROLL);
-            Height = GetSystemMetrics(SM_CYHSCROLL);
-
-            scrollWidth = (int)Width;
-            scrollHeight = (int)Height;
+            scrollWidth = GetSystemMetrics(SM_CXVSCROLL);
+            scrollHeight = GetSystemMetrics(SM_CYHSCROLL);
         }
 
         /// <summary>
@@ -155,7 +149,6 @@ namespace ProductNote
                         cmShowFullNotes_Yes.Checked = false;
                         cmShowFullNotes_No.Checked = false;
                         shortToolStripMenuItem.Checked = false;
-                        gridToolStripMenuItem.Checked = false;
                         gridToolStripMenuItem.Checked = true;
                         break;
                 }
@@ -480,7 +473,7 @@ namespace ProductNote
             MessageBox.Show(Dictionary.GetPhraseByKey("This program copy is black listed and blocked.") + "\n"
                 + Dictionary.GetPhraseByKey("If you have officially registered copy,\nplease, contact our support team.") + "\n" +
                 Dictionary.GetPhraseByKey("Regards,") + " " + Variables.homeSiteURL,
-                Dictionary.GetPhraseByKey("Information"), MessageBoxButtons.OK, MessageBoxIcon.Warning); ;
+                Dictionary.GetPhraseByKey("Information"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         bool unsavedData = false;

@@ -55,15 +55,14 @@ namespace ProductNote
                     if (MessageBox.Show(Dictionary.GetPhraseByKey("Are you sure you want to change the existing birthday?"),
                     Dictionary.GetPhraseByKey("Сonfirmation"), MessageBoxButtons.OKCancel, MessageBoxIcon.Question)==DialogResult.Cancel) return; 
                 }
-                DateTime d = dtpDate.Value;
-                DateTime dateSelect = d.Date;
+                DateTime dateSelect = dtpDate.Value.Date;
                 dateSelect = dateSelect.AddHours((double)nudHour.Value);
                 dateSelect = dateSelect.AddMinutes((double)nudMin.Value);
                 // Only the time of day matters here, so it is laid on a fixed base date; the day
                 // and month go to the Event separately as bytes from dateSelect.
-                DateTime dateSelect1 = new DateTime(1900, 1, 1);
-                dateSelect1 = dateSelect1.AddHours((double)nudHour.Value);
-                dateSelect1 = dateSelect1.AddMinutes((double)nudMin.Value);
+                DateTime timeOfDay = new DateTime(1900, 1, 1);
+                timeOfDay = timeOfDay.AddHours((double)nudHour.Value);
+                timeOfDay = timeOfDay.AddMinutes((double)nudMin.Value);
                 // -1 marks "no reminder"; the Event gets it whenever the box is unchecked.
                 int countHourReminder = -1;
                 if (cbUseReminder.Checked)
@@ -81,14 +80,14 @@ namespace ProductNote
                     if (cbHourOrDayNotification.SelectedIndex==1) countHourRepeatReminder *= 24; //если выбрали дни, то пересчитываем в часы
                 }
                 birthday = new Birthday(idNote, FirstName, LastName, this.Note, dateSelect);
-                eventObj = new Event(idNote, dateSelect1, DateTime.Now, false, false, false, 3, 0, (byte)dateSelect.Day, (byte)dateSelect.Month, cbUseReminder.Checked, countHourReminder, cbRepeatRem.Checked, countHourRepeatReminder, 'b');
+                eventObj = new Event(idNote, timeOfDay, DateTime.Now, false, false, false, 3, 0, (byte)dateSelect.Day, (byte)dateSelect.Month, cbUseReminder.Checked, countHourReminder, cbRepeatRem.Checked, countHourRepeatReminder, 'b');
                 // With IdNote -1 nothing is saved, but the form still closes.
                 if (eventObj.IdNote != -1)
                 {
-                    Event eventObj1 = Event.GetByIdNote(eventObj.IdNote, BigForm.Connection);
+                    Event existingEvent = Event.GetByIdNote(eventObj.IdNote, BigForm.Connection);
                     // One event per note: an existing event for this note is updated, otherwise
                     // the Event is inserted before the Birthday.
-                    if (eventObj1 == null)//else update
+                    if (existingEvent == null)//else update
                     {
                         Event.Insert(eventObj, true, BigForm.Connection);
                         Birthday.Insert(birthday, BigForm.Connection);

@@ -44,9 +44,7 @@ namespace ProductNote
                 }
                 else
                 {
-                    int z = args.Length;
-
-                    if (z > 0)
+                    if (args.Length > 0)
                     {
                         // The argument goes to the running instance's window, and this process
                         // exits without opening a form. If no other process has this name, proc
@@ -54,7 +52,7 @@ namespace ProductNote
                         Process proc = Array.Find(Process.GetProcessesByName("Portable tag notes"), p => p.Id != Process.GetCurrentProcess().Id);
                         Win32ApiClass.ShowWindow(proc.MainWindowHandle, Win32ApiClass.SW_SHOWNORMAL);
                         Win32ApiClass.SetForegroundWindow(proc.MainWindowHandle);
-                        Win32ApiClass.CopyData(proc.MainWindowHandle, args[z - 1]);
+                        Win32ApiClass.CopyData(proc.MainWindowHandle, args[args.Length - 1]);
 
                         return;
                     }

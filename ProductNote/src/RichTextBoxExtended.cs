@@ -38,8 +38,7 @@ namespace RichTextBoxExtended
             ContextMenu sizes = new ContextMenu();
             foreach (int size in new[] { 8, 9, 10, 11, 12, 14, 16, 18, 20, 24, 28, 36 })
             {
-                int chosen = size;
-                sizes.MenuItems.Add(size.ToString(), delegate { SetFont(chosen, FontStyle.Regular, false); });
+                sizes.MenuItems.Add(size.ToString(), delegate { SetFont(size, FontStyle.Regular, false); });
             }
             fontSize.DropDownMenu = sizes;
             colors = AddButton("Color");

@@ -1042,7 +1042,7 @@ namespace ProductNote
             int id=Convert.ToInt32(((LinkLabel)sender).Tag);
             // Opens the note in the main window, then shows it, restores it from minimized and
             // focuses it.
-            bigForm.NoteEdit(id,(object)null);
+            bigForm.NoteEdit(id,null);
             bigForm.Show();
             if (bigForm.WindowState == FormWindowState.Minimized) bigForm.WindowState = FormWindowState.Normal;
             bigForm.Focus();

@@ -1014,7 +1014,7 @@ namespace ProductNote
                 {
                     if (!reader.IsDBNull(reader.GetOrdinal("id")))
                     {
-                        id = reader.GetInt32(reader.GetOrdinal("id")); ;
+                        id = reader.GetInt32(reader.GetOrdinal("id"));
                     }
                 }
 

@@ -270,10 +270,10 @@ namespace ProductNote
             // Здесь дорисовать последний список напоминаний
             if (shedulerTablePrev == null) return;
 
-            Note note2 = Note.GetNote(shedulerTablePrev.IdEvent, BigForm.Connection);
-            if (note2 == null) return;
+            Note notePrev = Note.GetNote(shedulerTablePrev.IdEvent, BigForm.Connection);
+            if (notePrev == null) return;
 
-            ShowResults(note2, countSimilarReminders, index, shedulerTablePrev, panelContainer);
+            ShowResults(notePrev, countSimilarReminders, index, shedulerTablePrev, panelContainer);
         }
         
         private void ShowResults(Note note, int countSimilar, int index, ShedulerTable shedulerTable, Panel panelContainer)
@@ -566,12 +566,12 @@ namespace ProductNote
             }
 
             // Для удаления лишних напоминаний
-            List<ShedulerTable> listShedulerTable2 = new List<ShedulerTable>();
+            List<ShedulerTable> listShedulerTableToDelete = new List<ShedulerTable>();
             // Only the opened entry is handed to DeleteEventWithReminderIfDateTimeReminderLow; the
             // note's other due rows, filtered out below, go with it there.
-            listShedulerTable2.Add(shedulerTableObj);
+            listShedulerTableToDelete.Add(shedulerTableObj);
 
-            List<ShedulerTable> listShedulerTable3 = new List<ShedulerTable>();
+            List<ShedulerTable> listShedulerTableLeft = new List<ShedulerTable>();
 
             // Цикл для двух списков напоминаний - себя и схожих.
             foreach (ShedulerTable shedulerTableItem in listShedulerTable)
@@ -581,56 +581,56 @@ namespace ProductNote
                 if (shedulerTableItem.Type == shedulerTableObj.Type)
                 {
                     if (shedulerTableItem.IdEvent != shedulerTableObj.IdEvent)
-                        listShedulerTable3.Add(shedulerTableItem);
+                        listShedulerTableLeft.Add(shedulerTableItem);
                 }
                 else
                 {
                     if (shedulerTableItem.IdEvent != shedulerTableObj.IdEvent)
-                        listShedulerTable3.Add(shedulerTableItem);
+                        listShedulerTableLeft.Add(shedulerTableItem);
                 }
             }
 
-            listShedulerTable = listShedulerTable3;
+            listShedulerTable = listShedulerTableLeft;
 
-            listShedulerTable3 = new List<ShedulerTable>();
+            listShedulerTableLeft = new List<ShedulerTable>();
 
             foreach (ShedulerTable shedulerTableItem in listShedulerTableEvents)
             {
                 if (shedulerTableItem.Type == shedulerTableObj.Type)
                 {
                     if (shedulerTableItem.IdEvent != shedulerTableObj.IdEvent)
-                        listShedulerTable3.Add(shedulerTableItem);
+                        listShedulerTableLeft.Add(shedulerTableItem);
                 }
                 else
                 {
                     if (shedulerTableItem.IdEvent != shedulerTableObj.IdEvent)
-                        listShedulerTable3.Add(shedulerTableItem);
+                        listShedulerTableLeft.Add(shedulerTableItem);
                 }
             }
 
-            listShedulerTableEvents = listShedulerTable3;
+            listShedulerTableEvents = listShedulerTableLeft;
 
-            listShedulerTable3 = new List<ShedulerTable>();
+            listShedulerTableLeft = new List<ShedulerTable>();
 
             foreach (ShedulerTable shedulerTableItem in listShedulerTableReminder)
             {
                 if (shedulerTableItem.Type == shedulerTableObj.Type)
                 {
                     if (shedulerTableItem.IdEvent != shedulerTableObj.IdEvent)
-                        listShedulerTable3.Add(shedulerTableItem);
+                        listShedulerTableLeft.Add(shedulerTableItem);
                 }
                 else
                 {
                     if (shedulerTableItem.IdEvent != shedulerTableObj.IdEvent)
-                        listShedulerTable3.Add(shedulerTableItem);
+                        listShedulerTableLeft.Add(shedulerTableItem);
                 }
             }
 
-            listShedulerTableReminder = listShedulerTable3;
+            listShedulerTableReminder = listShedulerTableLeft;
             // The scheduler gets the filtered list, so its list matches this window's.
             bigForm.eventsSheduler.listShedulerTable = listShedulerTable;
 
-            ShedulerTable.DeleteEventWithReminderIfDateTimeReminderLow(listShedulerTable2, bigForm.eventsSheduler.LastRevision, BigForm.Connection);
+            ShedulerTable.DeleteEventWithReminderIfDateTimeReminderLow(listShedulerTableToDelete, bigForm.eventsSheduler.LastRevision, BigForm.Connection);
         }
 
         private void ShowAllActiveEvents_FormClosing(object sender, FormClosingEventArgs e)

@@ -482,15 +482,15 @@ namespace ProductNote
             // stays false.
             if (newName != tag.Text)
             {
-                Tags tag2 = Tags.GetByTagName(newName, BigForm.Connection);
-                if (tag2 != null)
+                Tags existingTag = Tags.GetByTagName(newName, BigForm.Connection);
+                if (existingTag != null)
                 {
                     if (DialogResult.OK == MessageBox.Show(Dictionary.GetPhraseByKey("Tag with that name already exists.") + "\n\n"
                         + Dictionary.GetPhraseByKey("You want to assign the notes to the existing tag?"), Dictionary.GetPhraseByKey("Question"), MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
                     {
                         // Runs before the rename below. Cancelling the question returns before
                         // either step, so the tag keeps its old name and its notes.
-                        Tags.MigrateNotesWhenTagRename(tag2, tag, BigForm.Connection);
+                        Tags.MigrateNotesWhenTagRename(existingTag, tag, BigForm.Connection);
                     }
                     else
                         return;
