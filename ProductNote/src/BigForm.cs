@@ -390,7 +390,7 @@ namespace ProductNote
                 //Создаем новый файл
                 DataBaseService.CreateSDFfile(saveFileDialog1.FileName);
                 //Очичщаем датабазы
-                DataBaseService.ClearDatabase(new SqlCeConnection(String.Format(BigForm.connStrDefault, saveFileDialog1.FileName, "PortableV1")));
+                DataBaseService.ClearDatabase(new SqlCeConnection(String.Format(BigForm.connStrDefault, saveFileDialog1.FileName, DataBaseService.DefaultPassword)));
 
                 // The new file is created with the default connection string and the password
                 // "PortableV1", then emptied before it becomes the current path.
@@ -402,7 +402,7 @@ namespace ProductNote
                 bool cancelEvent = false;
                 // The same default password is used to open the new file. TestStateDatabase is
                 // retried until it returns true and may update the password through ref.
-                BigForm.Password = "PortableV1";
+                BigForm.Password = DataBaseService.DefaultPassword;
                 while (!DataBaseService.TestStateDatabase(ref cancelEvent, saveFileDialog1.FileName, ref BigForm.password, true, true)) ;
 
                 //Ставим блокировку

@@ -80,7 +80,7 @@ namespace ProductNote
                     if (cbHourOrDayNotification.SelectedIndex==1) countHourRepeatReminder *= 24; //если выбрали дни, то пересчитываем в часы
                 }
                 birthday = new Birthday(idNote, FirstName, LastName, this.Note, dateSelect);
-                eventObj = new Event(idNote, timeOfDay, DateTime.Now, false, false, false, 3, 0, (byte)dateSelect.Day, (byte)dateSelect.Month, cbUseReminder.Checked, countHourReminder, cbRepeatRem.Checked, countHourRepeatReminder, 'b');
+                eventObj = new Event(idNote, timeOfDay, DateTime.Now, false, false, false, (byte)EventCreateForm.NameEventMode.DayOfYearAndTime, 0, (byte)dateSelect.Day, (byte)dateSelect.Month, cbUseReminder.Checked, countHourReminder, cbRepeatRem.Checked, countHourRepeatReminder, 'b');
                 // With IdNote -1 nothing is saved, but the form still closes.
                 if (eventObj.IdNote != -1)
                 {

@@ -40,7 +40,7 @@ namespace ProductNote
         /// Starts as the default password. It is replaced by the user's entry on export or by the
         /// database test on merge.
         /// </summary>
-        private string userPassword = "PortableV1";
+        private string userPassword = DataBaseService.DefaultPassword;
         private Note.Sort sortGridBlog = Note.Sort.DESC;
         private Note.SortName sortNameGridBlog = Note.SortName.CreateDate;
         private CheckBox cbUseMergeTag;
@@ -696,7 +696,7 @@ namespace ProductNote
                     // are trimmed.
                     userPassword = ((TextBox)passForm.Controls.Find("tbPass", true)[0]).Text.Trim();
                     if (string.IsNullOrEmpty(userPassword))
-                        userPassword = "PortableV1";
+                        userPassword = DataBaseService.DefaultPassword;
                 }
                 
                 // Order matters here. The new file is created and cleared under the default
@@ -704,11 +704,11 @@ namespace ProductNote
                 // below must therefore use userPassword. If the password box is left blank, the
                 // default is kept, so the change sets the same password again.
                 DataBaseService.CreateSDFfile(saveFileDialog1.FileName);
-                DataBaseService.ClearDatabase(new SqlCeConnection(string.Format(BigForm.connStrDefault, saveFileDialog1.FileName, "PortableV1")));
+                DataBaseService.ClearDatabase(new SqlCeConnection(string.Format(BigForm.connStrDefault, saveFileDialog1.FileName, DataBaseService.DefaultPassword)));
                  
                 if(cbUsePassword.Checked)
                 {
-                    DataBaseService.ChangePasswordForDataBase(string.Format(BigForm.connStrDefault, saveFileDialog1.FileName, "PortableV1"),
+                    DataBaseService.ChangePasswordForDataBase(string.Format(BigForm.connStrDefault, saveFileDialog1.FileName, DataBaseService.DefaultPassword),
                         string.Format(BigForm.connStrDefault, saveFileDialog1.FileName, userPassword));
                 }
                 Business_Logic.LockDBFile.AdditionalLock(saveFileDialog1.FileName, userPassword);

@@ -1520,7 +1520,7 @@ namespace ProductNote
                 if (l.Key == Settings.CurrentLanguage) lbLanguage.SelectedItem = lbLanguage.Items[lbLanguage.Items.IndexOf(l.Value.Name)];
             }
             //заполнение полей для работы с паролем
-            if (BigForm.Password == "PortableV1")
+            if (BigForm.Password == DataBaseService.DefaultPassword)
             {
                 pnOld.Visible = false;
                 pnEdit.Visible = false;
@@ -1705,21 +1705,21 @@ namespace ProductNote
             }
             // The old password is checked only when one is already set. When none is set, whatever
             // is in the old field is ignored.
-            if (BigForm.Password != "PortableV1" && BigForm.Password != oldPass)
+            if (BigForm.Password != DataBaseService.DefaultPassword && BigForm.Password != oldPass)
             {
                 MessageBox.Show(Dictionary.GetPhraseByKey("Old password is not correct!"), Dictionary.GetPhraseByKey("Permission error"),
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
-            if (BigForm.Password != "PortableV1" && !string.IsNullOrEmpty(newPass))
+            if (BigForm.Password != DataBaseService.DefaultPassword && !string.IsNullOrEmpty(newPass))
             {
                 if (MessageBox.Show(Dictionary.GetPhraseByKey("Are you sure you want to change password?"),
                     Dictionary.GetPhraseByKey("Question"), MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
                     return;
             }
 
-            if (BigForm.Password != "PortableV1" && string.IsNullOrEmpty(newPass))
+            if (BigForm.Password != DataBaseService.DefaultPassword && string.IsNullOrEmpty(newPass))
             {
                 if (MessageBox.Show(Dictionary.GetPhraseByKey("Are you sure you want to remove the password?"),
                     Dictionary.GetPhraseByKey("Question"), MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
@@ -1728,13 +1728,13 @@ namespace ProductNote
 
             // From here on, newPass is never empty. Removing the password means re-encrypting with
             // the "no password" value, not skipping the database change.
-            if (string.IsNullOrEmpty(newPass)) newPass = "PortableV1";
+            if (string.IsNullOrEmpty(newPass)) newPass = DataBaseService.DefaultPassword;
             string mess = Dictionary.GetPhraseByKey("Password has been changed");
-            if (BigForm.Password == "PortableV1" && newPass != "PortableV1")
+            if (BigForm.Password == DataBaseService.DefaultPassword && newPass != DataBaseService.DefaultPassword)
             {
                 mess = Dictionary.GetPhraseByKey("Password is set");
             }
-            if (BigForm.Password != "PortableV1" && newPass == "PortableV1")
+            if (BigForm.Password != DataBaseService.DefaultPassword && newPass == DataBaseService.DefaultPassword)
             {
                 mess = Dictionary.GetPhraseByKey("Password has been removed");
             }
@@ -1768,7 +1768,7 @@ namespace ProductNote
                 MessageBox.Show(e.Result.ToString(), e.Result.ToString(),
                                 MessageBoxButtons.OK, MessageBoxIcon.Information);
             //очистка полей
-            if (BigForm.Password == "PortableV1")
+            if (BigForm.Password == DataBaseService.DefaultPassword)
             {
                 pnOld.Visible = false;
                 pnNewPass.Visible = true;
@@ -1928,37 +1928,37 @@ namespace ProductNote
             // Default buttons write to Settings at once, without Apply, but the main form is
             // repainted only by SeveColor. ColorTranslator.FromHtml reads "#RRGGBB"; for example,
             // "#FFFACD" becomes R 255, G 250, B 205.
-            pnExampleFonTitle.BackColor = System.Drawing.ColorTranslator.FromHtml("#FFFFFF");
+            pnExampleFonTitle.BackColor = System.Drawing.ColorTranslator.FromHtml(Settings.DefaultColorFonTitleBox);
             Settings.ColorFonTitleBox = pnExampleFonTitle.BackColor;
         }
 
         private void btFonTagsDefault_Click(object sender, EventArgs e)
         {
-            pnExampleFonTags.BackColor = System.Drawing.ColorTranslator.FromHtml("#FFFACD");
+            pnExampleFonTags.BackColor = System.Drawing.ColorTranslator.FromHtml(Settings.DefaultColorFonTagsBox);
             Settings.ColorFonTagsBox = pnExampleFonTags.BackColor;
         }
 
         private void btFonNoteDefault_Click(object sender, EventArgs e)
         {
-            pnExampleFonNote.BackColor = System.Drawing.ColorTranslator.FromHtml("#FFFFFF");
+            pnExampleFonNote.BackColor = System.Drawing.ColorTranslator.FromHtml(Settings.DefaultColorFonNoteBox);
             Settings.ColorFonNoteBox = pnExampleFonNote.BackColor;
         }
 
         private void btFonSplitterDefault_Click(object sender, EventArgs e)
         {
-            pnExampleFonSplitter.BackColor = System.Drawing.ColorTranslator.FromHtml("#D4D0C8");
+            pnExampleFonSplitter.BackColor = System.Drawing.ColorTranslator.FromHtml(Settings.DefaultColorFonSplitter);
             Settings.ColorFonSplitter = pnExampleFonSplitter.BackColor;
         }
 
         private void btColorSelectedNoteDefault_Click(object sender, EventArgs e)
         {
-            pnExampleColorSelectedNote.BackColor = System.Drawing.ColorTranslator.FromHtml("#7C9DCC");
+            pnExampleColorSelectedNote.BackColor = System.Drawing.ColorTranslator.FromHtml(Settings.DefaultColorSelectedTitleGridBlogItem);
             Settings.ColorSelectedTitleGridBlogItem = pnExampleColorSelectedNote.BackColor;
         }
 
         private void btColorEditableNoteDefault_Click(object sender, EventArgs e)
         {
-            pnExampleColorEditableNote.BackColor = System.Drawing.ColorTranslator.FromHtml("#5F5F5F");
+            pnExampleColorEditableNote.BackColor = System.Drawing.ColorTranslator.FromHtml(Settings.DefaultColorEditableTitleGridBlogItem);
             Settings.ColorEditableTitleGridBlogItem = pnExampleColorEditableNote.BackColor;
         }
 
@@ -1972,7 +1972,7 @@ namespace ProductNote
 
         private void btColorTitlePanelDefault_Click(object sender, EventArgs e)
         {
-            pnExampleColorTitlePanel.BackColor = System.Drawing.ColorTranslator.FromHtml("#3B5894");
+            pnExampleColorTitlePanel.BackColor = System.Drawing.ColorTranslator.FromHtml(Settings.DefaultColorPanelTitleGridBlogItem);
             Settings.ColorPanelTitleGridBlogItem = pnExampleColorTitlePanel.BackColor;
         }
 
@@ -1986,7 +1986,7 @@ namespace ProductNote
 
         private void btColorTextDefault_Click(object sender, EventArgs e)
         {
-            pnExampleColorText.BackColor = System.Drawing.ColorTranslator.FromHtml("#000000");
+            pnExampleColorText.BackColor = System.Drawing.ColorTranslator.FromHtml(Settings.DefaultColorText);
             Settings.ColorText = pnExampleColorText.BackColor;
         }
 
@@ -2000,13 +2000,13 @@ namespace ProductNote
 
         private void btColorLinkTextDefault_Click(object sender, EventArgs e)
         {
-            pnExampleColorLinkText.BackColor = System.Drawing.ColorTranslator.FromHtml("#FFFFFF");
+            pnExampleColorLinkText.BackColor = System.Drawing.ColorTranslator.FromHtml(Settings.DefaultColorLinkText);
             Settings.ColorLinkText = pnExampleColorLinkText.BackColor;
         }
 
         private void btColorTreeNodeDefault_Click(object sender, EventArgs e)
         {
-            pnExampleColorTreeNode.BackColor = System.Drawing.ColorTranslator.FromHtml("#B1B1B1");
+            pnExampleColorTreeNode.BackColor = System.Drawing.ColorTranslator.FromHtml(Settings.DefaultColorSelectedTreeNode);
             Settings.ColorSelectedTreeNode = pnExampleColorTreeNode.BackColor;
         }
 
