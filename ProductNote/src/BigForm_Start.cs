@@ -243,7 +243,7 @@ namespace ProductNote
             if (CurrentViewMode == "Normal")
             {
                 CurrentViewMode = "Advanced";
-                foreach (Control y in mainPanelCenter.Controls) y.Visible = false;
+                foreach (Control control in mainPanelCenter.Controls) control.Visible = false;
                 mainPanelCenter.Controls.Add(panelBottom);
                 panelBottom.Dock = DockStyle.Fill;
             }
@@ -253,7 +253,7 @@ namespace ProductNote
                 panelBottom.Dock = DockStyle.None;
                 panelBottomContainer.Controls.Add(panelBottom);
                 panelBottom.Bounds = new Rectangle(0, 0, panelBottomContainer.Width, panelBottomContainer.Height);
-                foreach (Control y in mainPanelCenter.Controls) y.Visible = true;
+                foreach (Control control in mainPanelCenter.Controls) control.Visible = true;
                 panelBottomContainer.Visible = !Settings.PanelBottomContainer_Collaps;
                 panelLeftConteiner.Visible = !Settings.PanelLeftConteiner_Collaps;
             }
