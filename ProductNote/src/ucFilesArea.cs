@@ -108,7 +108,7 @@ namespace ProductNote
             lFileName.DoubleClick += this.pFileOne_DoubleClick;
             lFileName.Name = "lFileName_" + file_id;
                         
-            lFileName.Font = new System.Drawing.Font(FontFamily.GenericSansSerif, (float)6.5);
+            lFileName.Font = new System.Drawing.Font(FontFamily.GenericSansSerif, 6.5f);
             lFileName.Top = pImImagPer.Height + 1 + 1;
             lFileName.Left = 1;
             lFileName.Width = pFileOne.Width - 1 - 1;
@@ -174,10 +174,10 @@ namespace ProductNote
             // The icon, the label and the file panel all share this handler. Each name ends in "_"
             // plus the file id, so the text after the first underscore is the id.
             string pId = "";
-            if (sender is Label) pId = (((Label)sender).Name).Substring(((Label)sender).Name.IndexOf('_') + 1);
-            if (sender is Panel) pId = (((Panel)sender).Name).Substring(((Panel)sender).Name.IndexOf('_') + 1);
+            if (sender is Label) pId = ((Label)sender).Name.Substring(((Label)sender).Name.IndexOf('_') + 1);
+            if (sender is Panel) pId = ((Panel)sender).Name.Substring(((Panel)sender).Name.IndexOf('_') + 1);
 
-            Panel p = (Panel)(panelMain.Controls.Find("pFileOne_" + pId, true)[0]);
+            Panel p = (Panel)panelMain.Controls.Find("pFileOne_" + pId, true)[0];
             p.BorderStyle = BorderStyle.FixedSingle;
 
             // Only a right-click arms the context menu. Any button still updates FileSelectedId.
