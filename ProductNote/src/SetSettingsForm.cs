@@ -1896,7 +1896,7 @@ namespace ProductNote
                 // Any size of 5 or less becomes 5: "3", "0" and "-2" all save 5. MaxLength 2 caps
                 // the input at 99. Text that is not a number throws, and the catch leaves
                 // Settings.FontSize unchanged.
-                if (!(size > 5)) size = 5;
+                if (size <= 5) size = 5;
                 Settings.FontSize = size;
             }
             catch (Exception)

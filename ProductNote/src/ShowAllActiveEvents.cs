@@ -72,8 +72,7 @@ namespace ProductNote
         /// </summary>
         private void ShowAllActiveEvents_Load(object sender, EventArgs e)
         {
-            Dictionary<string, Dictionary> currDict = Dictionary.CurrentDictionary;
-            Dictionary.SetAllTextsOnFormFromCurrentDictionary(currDict, this);
+            Dictionary.SetAllTextsOnFormFromCurrentDictionary(Dictionary.CurrentDictionary, this);
 
             // With no entries, nothing is split or drawn and both panels stay as designed.
             if (listShedulerTable == null || listShedulerTable.Count == 0)

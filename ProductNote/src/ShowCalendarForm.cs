@@ -235,7 +235,7 @@ namespace ProductNote
             int shift = 0;
             // From index 99 the number label reads "100.", one digit wider, so the title and tags
             // move 9 px right to clear it.
-            if (!(index < 99))
+            if (index >= 99)
                 shift = 9;
             lnTitle.Location = new Point(24 + shift, 5);
             lnTitle.Text = note.Title;

@@ -405,8 +405,7 @@ namespace ProductNote
 
         private void TagManageForm_Load(object sender, EventArgs e)
         {
-            Dictionary<string, Dictionary> curDict = Dictionary.CurrentDictionary;
-            Dictionary.SetAllTextsOnFormFromCurrentDictionary(curDict, this);
+            Dictionary.SetAllTextsOnFormFromCurrentDictionary(Dictionary.CurrentDictionary, this);
 
             //Загрузка информации о теге
             lbName.Text = tag.Text;
@@ -436,7 +435,7 @@ namespace ProductNote
             }
             else
             {
-                lbTotalSize.Text = Math.Round((sizeFiles), 2) + " KB";
+                lbTotalSize.Text = Math.Round(sizeFiles, 2) + " KB";
             }
 
             //Установка начальных значений для действий со скрытиемпанелей
